@@ -218,7 +218,7 @@ namespace BelneTia.Core
 
 	public enum FastFinderMode
 	{
-		Normal,
+		SimpleFind,
 		Count,
 		ReplaceAll
 	}

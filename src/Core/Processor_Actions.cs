@@ -1,0 +1,14 @@
+namespace BelneTia.Core
+{
+    public partial class Processor
+    {
+        /// <summary>
+        /// Runs the action jobs; false for a type this processor does not run.
+        /// </summary>
+        private bool RunAction()
+        {
+            // TODO(section E)
+            return false;
+        }
+    }
+}

@@ -69,12 +69,5 @@ namespace BelneTia
 		private void cbDeduplication_Click(object sender, EventArgs e)
 		{
 		}
-
-		/// <summary>
-		/// Shows the result of an action job.
-		/// </summary>
-		private void JobCompleted(Processor job)
-		{
-		}
 	}
 }

@@ -210,6 +210,13 @@ namespace BelneTia
 		{
 		}
 
+		/// <summary>
+		/// Keeps the current data as a history entry named description, before it is replaced.
+		/// </summary>
+		private void AddHistory(string description)
+		{
+		}
+
 		private void ClearHistory()
 		{
 		}

@@ -405,6 +405,9 @@ namespace BelneTia
 			if (e.Error != null)
 				job.LastErrorMessage = e.Error.Message;
 
+			if (job.Source != null && job.ActionType != ProcessorActionTypes.LoadAndCheck && (job.Cancelled || e.Error != null || !(bool)e.Result))
+				job.Source.Close();
+
 			if (job.Cancelled)
 				tslStatus.Text = "Cancelled";
 			else if (e.Error != null || !(bool)e.Result)
@@ -423,6 +426,40 @@ namespace BelneTia
 			}
 			else
 				JobCompleted(job);
+		}
+
+		/// <summary>
+		/// A job over the current data: it reads the row file through a reader of its own with the
+		/// pending edits, deleted rows and cleared warnings of the grid's.
+		/// </summary>
+		private Processor CreateJob(ProcessorActionTypes type, string description)
+		{
+			Processor job = new Processor();
+			job.ActionType = type;
+			job.Description = description;
+			job.Delimiter = _delimiter;
+			job.Qualifier = _qualifier;
+			job.HeaderRow = _hasHeader;
+			job.CodePage = Settings.Default.TextCodePage;
+			job.SourceColumns = _columns;
+			job.Source = new FastDataReaderWriter();
+			job.Source.Open(_tempFiles[_tempFiles.Count - 1], _columns.Count, ref _rowPositions, ref _warningPositions, _reader.WarningCount);
+			job.Source.UEdits = _reader.UEdits;
+			job.Source.WarningsCleared = (System.Collections.BitArray)_reader.WarningsCleared.Clone();
+			return job;
+		}
+
+		/// <summary>
+		/// Shows the new data of an action or append job, kept in the history, and its report.
+		/// </summary>
+		private void JobCompleted(Processor job)
+		{
+			job.Source.Close();
+			AddHistory(job.Description);
+			ShowData(job, string.Empty);
+			_dirty = true;
+			if (job.ResultMessage.Length > 0)
+				Utils.MyMessageBox(job.ResultMessage, this, MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
 
 		private void bCancelProgress_Click(object sender, EventArgs e)

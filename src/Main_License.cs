@@ -66,6 +66,14 @@ namespace BelneTia
 			return true;
 		}
 
+		/// <summary>
+		/// False, with a message, while the trial does not allow saving.
+		/// </summary>
+		private bool TrialAllowsSaving()
+		{
+			return true;
+		}
+
 		private string TrialTitleSuffix()
 		{
 			return string.Empty;

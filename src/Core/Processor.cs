@@ -40,6 +40,12 @@ namespace BelneTia.Core
         public string LastErrorMessage = string.Empty;
         public bool Cancelled;
 
+        // Action jobs: the current data, read with its pending edits and deleted rows applied
+        public FastDataReaderWriter Source;
+        public List<ProcessorColumn> SourceColumns;
+        public string Description = string.Empty;
+        public string ResultMessage = string.Empty;
+
         private BackgroundWorker _worker;
         private BinaryWriter _rowWriter;
         private DateTime _started;
@@ -167,6 +173,29 @@ namespace BelneTia.Core
 
             _worker.ReportProgress(percent, new string[] { stage, remaining });
             return true;
+        }
+
+        protected int SourceRowCount
+        {
+            get { return Source.RowCount - Source.UEdits.DeletedRows.Count; }
+        }
+
+        /// <summary>
+        /// The values of a row of Source with its pending edits, and its warnings unless cleared.
+        /// </summary>
+        protected List<string> SourceRow(int row, out List<TextDataRowWarning> warnings)
+        {
+            Source.GotoRow(row);
+            FastCacheRow cached = Source.CurrRow;
+            List<string> values = new List<string>();
+            for (int col = 0; col < SourceColumns.Count; col++)
+            {
+                string edit = Source.UEdits.GetEdit(row, col + 2);
+                values.Add(edit ?? (col < cached.Columns.Count ? cached.Columns[col].CellValue : string.Empty));
+            }
+
+            warnings = cached.IgnoreWarnings ? new List<TextDataRowWarning>() : new List<TextDataRowWarning>(cached.Warnings);
+            return values;
         }
 
         #endregion

@@ -63,6 +63,14 @@ namespace BelneTia.Tests
         /// </summary>
         public static void ClickWithDialog<T>(Main main, string item, Func<T, DialogResult> fill) where T : Form
         {
+            WithDialog(main, fill, delegate { Click(main, item); });
+        }
+
+        /// <summary>
+        /// Runs act, answering the modal dialog of type T it opens through fill.
+        /// </summary>
+        public static void WithDialog<T>(Main main, Func<T, DialogResult> fill, Action act) where T : Form
+        {
             Timer timer = new Timer();
             timer.Interval = 50;
             timer.Tick += delegate
@@ -79,7 +87,7 @@ namespace BelneTia.Tests
                 }
             };
             timer.Start();
-            Click(main, item);
+            act();
             timer.Stop();
             timer.Dispose();
             WaitForJob(main);

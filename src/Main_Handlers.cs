@@ -33,6 +33,7 @@ namespace BelneTia
 		public Main()
 		{
 			InitializeComponent();
+			tsmiClearWarning.Click += tsbClearWarning_Click;
 		}
 
 		#region Start and close
@@ -610,6 +611,7 @@ namespace BelneTia
 
 		private void dataGridCSV_RowEnter(object sender, DataGridViewCellEventArgs e)
 		{
+			ShowRowWarnings(e.RowIndex);
 		}
 
 		private void dataGridCSV_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)

@@ -292,7 +292,7 @@ namespace BelneTia.Core
             {
                 foreach (int i in _warningPositions)
                 {
-                    if (i > startPos && !this.WarningsCleared[i])
+                    if (i > startPos && !this.WarningsCleared[i] && !this.UEdits.RowDeleted(i))
                         return this.UEdits.ReverseAdjustRow(i);
                 }
             }
@@ -300,7 +300,7 @@ namespace BelneTia.Core
             {
                 for (int i = _warningPositions.Count - 1; i >= 0; i--)
                 {
-                    if (_warningPositions[i] < startPos && !this.WarningsCleared[(int)_warningPositions[i]])
+                    if (_warningPositions[i] < startPos && !this.WarningsCleared[(int)_warningPositions[i]] && !this.UEdits.RowDeleted((int)_warningPositions[i]))
                         return this.UEdits.ReverseAdjustRow((int)_warningPositions[i]);
                 }
             }

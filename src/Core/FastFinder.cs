@@ -115,11 +115,11 @@ namespace BelneTia.Core
 
             this.FoundCount = 0;
 
-            // Count and replace-all always walk downward from row 0, whatever direction was
+            // Count and replace-all always walk downward from the top, whatever direction was
             // requested.
             if (mode != FastFinderMode.SimpleFind)
             {
-                direction = FastFinderDirection.Down;
+                direction = FastFinderDirection.DownFromTop;
                 this.CurrRow = 0;
             }
 

@@ -342,6 +342,7 @@ namespace BelneTia
 			dataGridCSV.RowCount = 0;
 			dataGridCSV.Columns.Clear();
 			dataGridCSV.Enabled = false;
+			warningsGrid.Rows.Clear();
 			UpdateMenus();
 			UpdateStatus();
 			UpdateTitle();

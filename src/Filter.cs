@@ -14,14 +14,16 @@ namespace BelneTia
         /// </summary>
         public List<string> columnList;
         /// <summary>
-        /// Set when a regular expression is invalid. The Filter button also closes the dialog with
-        /// OK, so this flag cancels that one close.
+        /// No longer set (it would cancel one close): the Filter button does not close the dialog
+        /// through its DialogResult, as Mono closes a dialog before the button's Click runs; it sets
+        /// OK itself once every regular expression is valid, so an invalid one leaves it open.
         /// </summary>
         bool _stopClose = false;
 
         public Filter()
         {
             InitializeComponent();
+            bFilter.DialogResult = DialogResult.None;
         }
 
          /// <summary>
@@ -347,7 +349,6 @@ namespace BelneTia
                     if (!BelneTia.Core.Utils.ValidRegEx((string)row.Cells[2].Value, false))
                     {
                         BelneTia.Core.Utils.MyMessageBox("The Regular Expression:\n\n" + (string)row.Cells[2].Value + "\n\nIs invalid.", this, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        _stopClose = true;
                         return;
                     }
                 }
@@ -359,6 +360,7 @@ namespace BelneTia
                 if (File.Exists(TempFilterFileName))
                     File.Delete(TempFilterFileName);
             }
+            DialogResult = DialogResult.OK;
         }
 
         private void Filter_FormClosing(object sender, FormClosingEventArgs e)

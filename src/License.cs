@@ -120,7 +120,7 @@ namespace BelneTia
                 return;
            }
 
-            licenseReturnCode = Utils.GetLicenseType(CleanupLicenseKey(txtLicenseKey.Text));
+            licenseReturnCode = Utils.GetLicenseType(CleanupLicenseKey(txtLicenseKey.Text), out dateStrengthPart);
 
             // A trial extension is never stored as the licence key. All other types are written to
             // the settings.
@@ -129,6 +129,11 @@ namespace BelneTia
         }
 
         public Utils.LicenseReturnCodes licenseReturnCode;
+
+        /// <summary>
+        /// A trial extension's day letter, month letter and number of days, for Main.
+        /// </summary>
+        public String dateStrengthPart = String.Empty;
 
         /// <summary>
         /// Strips separators so every check sees the same form, e.g. "AB-C D_E" becomes "ABCDE".

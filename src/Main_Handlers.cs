@@ -66,8 +66,9 @@ namespace BelneTia
 			UpdateMenus();
 			UpdateTitle();
 
+			// Closed once shown: Mono's Show fails on a form closed in its Load.
 			if (!CheckLicenseAtStart())
-				Close();
+				BeginInvoke(new MethodInvoker(Close));
 		}
 
 		private void Main_FormClosing(object sender, FormClosingEventArgs e)

@@ -29,6 +29,7 @@ namespace BelneTia.Tests
             Directory.CreateDirectory(Folder);
             Settings.Default.TempFolder = Folder + Path.DirectorySeparatorChar;
             Settings.Default.FirstTimeDate = DateTime.Today;
+            Settings.Default.CheckForUpdate = false;
             Utils.AutoAnswer = delegate { return DialogResult.OK; };
         }
 

@@ -329,6 +329,7 @@ namespace BelneTia
 			_reader = null;
 			_dirty = false;
 			_sourceFile = string.Empty;
+			_saveOptions = null;
 			_columns = new List<ProcessorColumn>();
 			ClearHistory();
 
@@ -424,6 +425,8 @@ namespace BelneTia
 				if (Settings.Default.GotoFirstWarning && _reader.WarningCount > 0)
 					GotoRow(_reader.HasWarnings(0) ? 0 : (int)_reader.FindWarningPosition(0, true));
 			}
+			else if (job.SaveOptions != null)
+				SaveCompleted(job);
 			else
 				JobCompleted(job);
 		}

@@ -829,8 +829,8 @@ namespace BelneTia
 				bool dirty = false;
 				foreach (DataGridViewColumn col in PassedMainGrid.Columns)
 				{
-					// Column 0 is not checked.
-					if (col.Index > 0 && (col.Name != Utils.XMLFormatNodeName(col.Name)))
+					// Columns 0 and 1 (row numbers, warning icons) are not checked.
+					if (col.Index > 1 && (col.Name != Utils.XMLFormatNodeName(col.Name)))
 					{
 						dirty = true;
 						break;

@@ -73,7 +73,7 @@ namespace BelneTia.Core
                             LoadCSV();
                         break;
                     default:
-                        if (!RunAction())
+                        if (!RunFileJob() && !RunAction())
                             throw new NotSupportedException(ActionType.ToString());
                         break;
                 }

@@ -331,6 +331,7 @@ namespace BelneTia
 			_reader = null;
 			_dirty = false;
 			_sourceFile = string.Empty;
+			_saveOptions = null;
 			_columns = new List<ProcessorColumn>();
 			ClearHistory();
 
@@ -427,6 +428,8 @@ namespace BelneTia
 				if (Settings.Default.GotoFirstWarning && _reader.WarningCount > 0)
 					GotoRow(_reader.HasWarnings(0) ? 0 : (int)_reader.FindWarningPosition(0, true));
 			}
+			else if (job.SaveOptions != null)
+				SaveCompleted(job);
 			else
 				JobCompleted(job);
 		}

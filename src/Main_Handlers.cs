@@ -303,6 +303,7 @@ namespace BelneTia
 					names.Add("Column " + i);
 
 				job.CreateNewData(names);
+				CloseData();
 				ShowData(job, string.Empty);
 				_dirty = true;
 			}

@@ -102,7 +102,9 @@ namespace BelneTia.Tests
             Assert.EndsWith("Reports" + Path.DirectorySeparatorChar, Settings.Default.ReportsPath);
             Assert.NotEqual(-1, Settings.Default.CultureLCID);
 
+            OpenCsv(main, WriteFile("old.csv", "A\r\n1\r\n"));
             ClickWithDialog<NewData>(main, "tsbNew", delegate(NewData dialog) { dialog.numColumns.Value = 3; return DialogResult.OK; });
+            Assert.Contains("Untitled", main.Text);
             DataGridView grid = Grid(main);
             Assert.Equal(1, grid.RowCount);
             Assert.Equal("Column 3", grid.Columns[4].HeaderText);

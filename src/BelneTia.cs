@@ -54,6 +54,9 @@ namespace BelneTia.Core
 		protected override void OnBeginPrint(PrintEventArgs e)
 		{
 			base.OnBeginPrint(e);
+			this._currRowIndex = 0;
+			this._startColIndex = 0;
+			this._resetRowIndex = -1;
 			string[] fonts = this._fonts;
 			foreach (string family in fonts)
 			{
@@ -134,7 +137,7 @@ namespace BelneTia.Core
 			currLine++;
 			bool notCompleted = false;
 			int nextColIndex = -1;
-			while ((float)currLine < rowSpaceForConst && this._currRowIndex < this._FTReader.RowCount)
+			while ((float)currLine < rowSpaceForConst && this._currRowIndex < this._FTReader.RowCount - this._FTReader.UEdits.DeletedRows.Count)
 			{
 				this._FTReader.GotoRow(this._currRowIndex);
 				left = vmLeft;
@@ -148,7 +151,7 @@ namespace BelneTia.Core
 						notCompleted = true;
 						break;
 					}
-					g.DrawString(this._FTReader.CurrRow.Columns[j].CellValue, this._printFont, Brushes.Black, left, vmTop + (float)currLine * fontHeight);
+					g.DrawString(this._FTReader.UEdits.GetEdit(this._currRowIndex, j + 2) ?? this._FTReader.CurrRow.Columns[j].CellValue, this._printFont, Brushes.Black, left, vmTop + (float)currLine * fontHeight);
 					left += width2;
 				}
 				currLine++;
@@ -169,7 +172,7 @@ namespace BelneTia.Core
 			else
 			{
 				this._startColIndex = 0;
-				bool flag4 = this._currRowIndex < this._FTReader.RowCount;
+				bool flag4 = this._currRowIndex < this._FTReader.RowCount - this._FTReader.UEdits.DeletedRows.Count;
 				if (flag4)
 				{
 					e.HasMorePages = true;

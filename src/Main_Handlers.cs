@@ -424,6 +424,8 @@ namespace BelneTia
 				if (Settings.Default.GotoFirstWarning && _reader.WarningCount > 0)
 					GotoRow(_reader.HasWarnings(0) ? 0 : (int)_reader.FindWarningPosition(0, true));
 			}
+			else if (job.ActionType == ProcessorActionTypes.DataAnalysis || job.ActionType == ProcessorActionTypes.TextMining)
+				ReportCompleted(job);
 			else
 				JobCompleted(job);
 		}

@@ -294,6 +294,24 @@ namespace BelneTia
 
         private void RDG_Load(object sender, System.EventArgs e)
         { 
+            // The templates are ReportsPath\RDG\*.dat, listed by name in a fixed order so the
+            // remembered index picks the same one.
+            BelneTia.Properties.Settings settings = BelneTia.Properties.Settings.Default;
+            string folder = settings.ReportsPath + "RDG";
+            if (Directory.Exists(folder))
+            {
+                string[] files = Directory.GetFiles(folder, "*.dat");
+                Array.Sort(files, StringComparer.OrdinalIgnoreCase);
+                foreach (string file in files)
+                    cmbRecordType.Items.Add(Path.GetFileNameWithoutExtension(file));
+            }
+            if (settings.RDGRecordType < cmbRecordType.Items.Count)
+                cmbRecordType.SelectedIndex = settings.RDGRecordType;
+
+            txtNoRecords.Text = settings.RDGNumRecords.ToString();
+            txtExtraColumns.Text = settings.RDGNumExtras.ToString();
+            tbPopulated.Value = settings.RDGPopulatedPerc;
+            tbDataQuality.Value = settings.RDGDataQualityPercentage;
         }
 
         private void tbPopulated_EditValueChanged(object sender, EventArgs e)
@@ -728,14 +746,15 @@ namespace BelneTia
                     case 1:
                         //truncate from start
                         return inputValue.Substring(len - myRand.Next(len - 1));
-                    // pos is at most len-2, so pos+1 is always a valid index for the swapped pair.
+                    // Swaps the pair at pos and pos+1, keeping the rest: "ABCDE" with pos 2 gives
+                    // "ABDCE". pos is at most len-2, so pos+1 is always a valid index for the pair.
                     case 2:
                         //stuck together characters
                         int pos = myRand.Next(len - 1);
                         string outStr = string.Empty;
                         if (pos > 0)
                         {
-                            outStr = inputValue.Substring(0, pos - 1);
+                            outStr = inputValue.Substring(0, pos);
                         }
 
                         //add characters in reverse

@@ -7,6 +7,12 @@ namespace BelneTia.Core
         /// </summary>
         private bool RunAction()
         {
+            switch (ActionType)
+            {
+                case ProcessorActionTypes.DataAnalysis: return DataAnalysis();
+                case ProcessorActionTypes.TextMining: return TextMining();
+            }
+
             // TODO(section E)
             return false;
         }

@@ -132,7 +132,9 @@ namespace DevExpress.XtraEditors
         public object EditValue
         {
             get { return Value; }
-            set { Value = Convert.ToInt32(value); }
+            // Like DevExpress, takes a value set before the range (designer order): the range
+            // widens to hold it until Properties set theirs.
+            set { int v = Convert.ToInt32(value); Maximum = Math.Max(Maximum, v); Minimum = Math.Min(Minimum, v); Value = v; }
         }
 
         protected override void OnValueChanged(EventArgs e)

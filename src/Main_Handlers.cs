@@ -431,6 +431,8 @@ namespace BelneTia
 			}
 			else if (job.SaveOptions != null)
 				SaveCompleted(job);
+			else if (job.ActionType == ProcessorActionTypes.DataAnalysis || job.ActionType == ProcessorActionTypes.TextMining)
+				ReportCompleted(job);
 			else
 				JobCompleted(job);
 		}

@@ -68,6 +68,8 @@ namespace BelneTia.Core
                 case ProcessorActionTypes.Dedupe:
                     RunDedupe();
                     return true;
+                case ProcessorActionTypes.DataAnalysis: return DataAnalysis();
+                case ProcessorActionTypes.TextMining: return TextMining();
                 default:
                     return false;
             }

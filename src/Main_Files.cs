@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using BelneTia.Core;
@@ -198,21 +197,7 @@ namespace BelneTia
 				return;
 			}
 
-			try
-			{
-				if (Settings.Default.CurrExternalViewer == 0)
-					Process.Start(file);
-				else
-				{
-					ProcessStartInfo info = new ProcessStartInfo(Settings.Default.CustomExternalViewer, "\"" + file + "\"");
-					info.UseShellExecute = false;
-					Process.Start(info);
-				}
-			}
-			catch (Exception ex)
-			{
-				Utils.MyMessageBox("Unable to open the viewer:\n\n" + ex.Message, this, MessageBoxButtons.OK, MessageBoxIcon.Error);
-			}
+			OpenWith(file, Settings.Default.CurrExternalViewer == 0 ? null : Settings.Default.CustomExternalViewer);
 		}
 	}
 }

@@ -706,6 +706,33 @@ namespace BelneTia
 				item.Enabled = loaded;
 		}
 
+		/// <summary>
+		/// Opens a file or address with the system's handler, or with program where one is given;
+		/// a failure is reported. Mono's shell execute finds xdg-open on Linux but does not run it,
+		/// so xdg-open is run directly there.
+		/// </summary>
+		private void OpenWith(string target, string program = null)
+		{
+			try
+			{
+				if (program == null && Environment.OSVersion.Platform == PlatformID.Unix)
+					program = "xdg-open";
+
+				if (program == null)
+					System.Diagnostics.Process.Start(target);
+				else
+				{
+					System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo(program, "\"" + target + "\"");
+					info.UseShellExecute = false;
+					System.Diagnostics.Process.Start(info);
+				}
+			}
+			catch (Exception ex)
+			{
+				Utils.MyMessageBox("Unable to open:\n\n" + target + "\n\n" + ex.Message, this, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			}
+		}
+
 		private void UpdateTitle()
 		{
 			string title = Application.ProductName;

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Diagnostics;
 using System.Windows.Forms;
 using BelneTia.Core;
 using BelneTia.Properties;
@@ -145,36 +144,17 @@ namespace BelneTia
 
 		private void tsmiOnlineHelp_Click(object sender, EventArgs e)
 		{
-			OpenVendorPage("http://www.mirevio.com/documentation/");
+			OpenWith("http://www.mirevio.com/documentation/");
 		}
 
 		private void tsmiOnlineSupport_Click(object sender, EventArgs e)
 		{
-			OpenVendorPage("http://www.mirevio.com/support/");
+			OpenWith("http://www.mirevio.com/support/");
 		}
 
 		private void tsmiLeaveFeedback_Click(object sender, EventArgs e)
 		{
-			OpenVendorPage("http://www.mirevio.com/");
-		}
-
-		/// <summary>
-		/// Opens a page with the system's handler. Mono's shell execute finds xdg-open on Linux but
-		/// does not run it, so xdg-open is run directly there.
-		/// </summary>
-		private void OpenVendorPage(string url)
-		{
-			try
-			{
-				if (Environment.OSVersion.Platform == PlatformID.Unix)
-					Process.Start("xdg-open", "\"" + url + "\"");
-				else
-					Process.Start(url);
-			}
-			catch (Exception ex)
-			{
-				Utils.MyMessageBox("Could not open " + url + ":\n\n" + ex.Message, this, MessageBoxButtons.OK, MessageBoxIcon.Error);
-			}
+			OpenWith("http://www.mirevio.com/");
 		}
 
 		private void tsmiAbout_Click(object sender, EventArgs e)

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using BelneTia.Core;
@@ -55,26 +54,7 @@ namespace BelneTia
 		private void ReportCompleted(Processor job)
 		{
 			job.Source.Close();
-			OpenWithSystemHandler(job.ReportFile);
-		}
-
-		/// <summary>
-		/// Opens a file with the system's handler. Mono's shell execute finds xdg-open on Linux but
-		/// does not run it, so xdg-open is run directly there.
-		/// </summary>
-		private void OpenWithSystemHandler(string path)
-		{
-			try
-			{
-				if (Environment.OSVersion.Platform == PlatformID.Unix)
-					Process.Start("xdg-open", "\"" + path + "\"");
-				else
-					Process.Start(path);
-			}
-			catch (Exception ex)
-			{
-				Utils.MyMessageBox("Unable to open:\n\n" + path + "\n\n" + ex.Message, this, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-			}
+			OpenWith(job.ReportFile);
 		}
 
 		/// <summary>

@@ -33,6 +33,7 @@ namespace BelneTia
 		public Main()
 		{
 			InitializeComponent();
+			FillSplitMarkers();
 		}
 
 		#region Start and close
@@ -301,6 +302,7 @@ namespace BelneTia
 					names.Add("Column " + i);
 
 				job.CreateNewData(names);
+				CloseData();
 				ShowData(job, string.Empty);
 				_dirty = true;
 			}

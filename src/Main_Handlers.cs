@@ -34,6 +34,7 @@ namespace BelneTia
 		{
 			InitializeComponent();
 			tsmiClearWarning.Click += tsbClearWarning_Click;
+			FillSplitMarkers();
 		}
 
 		#region Start and close

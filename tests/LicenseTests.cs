@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
@@ -72,8 +73,15 @@ namespace BelneTia.Tests
             Click(main, "tsmiCrippleTrial");
             Assert.Equal(DateTime.Today.AddDays(-31), Settings.Default.FirstTimeDate);
             Assert.EndsWith("Trial expired: saving is disabled", main.Text);
-            Assert.False(TrialAllowsSaving(main));
+            OpenCsv(main, WriteFile("t.csv", "A\r\n1\r\n"));
+            bool saveDialog = false;
+            ClickWithDialog<Save>(main, "tsmiSave", delegate { saveDialog = true; return DialogResult.Cancel; });
+            Assert.False(saveDialog);
             Assert.Contains("saving is disabled", Utils.LastMessage);
+            // Options offers no way round the trial.
+            PropertyDescriptorCollection shown = TypeDescriptor.GetProperties(Settings.Default, new Attribute[] { BrowsableAttribute.Yes });
+            Assert.Null(shown["FirstTimeDate"]);
+            Assert.Null(shown["LicenseKey"]);
             Click(main, "tsmiEndTrial");
             Assert.Equal(DateTime.Today.AddDays(-61), Settings.Default.FirstTimeDate);
             Assert.EndsWith("Trial ended", main.Text);

@@ -399,6 +399,7 @@ namespace BelneTia.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Configuration.DefaultSettingValueAttribute("1977-01-01")]
         public global::System.DateTime FirstTimeDate {
             get {
@@ -483,6 +484,7 @@ namespace BelneTia.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string LicenseKey {
             get {

@@ -89,7 +89,7 @@ namespace BelneTia.Core
                 }
 
                 if (widths == null && SaveOptions.HeaderRow)
-                    writer.WriteLine(CSVLine(SourceColumns.ConvertAll(delegate(ProcessorColumn c) { return c.ColumnName; })));
+                    writer.WriteLine(CSVLine(SourceNames()));
 
                 for (int row = first; row < end; row++)
                 {
@@ -161,7 +161,7 @@ namespace BelneTia.Core
             settings.Indent = true;
             settings.Encoding = Encoding.GetEncoding(SaveOptions.CodePage);
             string record = Utils.XMLFormatNodeName(SaveOptions.RecordID);
-            List<string> names = SourceColumns.ConvertAll(delegate(ProcessorColumn c) { return Utils.XMLFormatNodeName(c.ColumnName); });
+            List<string> names = SourceNames().ConvertAll(Utils.XMLFormatNodeName);
 
             using (XmlWriter writer = XmlWriter.Create(file, settings))
             {

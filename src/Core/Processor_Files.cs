@@ -99,23 +99,14 @@ namespace BelneTia.Core
                 if (!added.Open(AppendJob.RowFile, AppendJob.Columns.Count, ref positions, ref warningPositions, AppendJob.WarningCount))
                     throw new IOException(added.LastErrorMessage);
 
-                List<string> names = SourceColumns.ConvertAll(delegate(ProcessorColumn c) { return c.ColumnName; });
+                List<string> names = SourceNames();
                 for (int col = names.Count; col < AppendJob.Columns.Count; col++)
                     names.Add(AppendJob.Columns[col].ColumnName);
-                CreateRowFile(names);
+                RewriteRows("Appending", values => values, names);
 
-                int total = SourceRowCount + added.RowCount;
-                for (int row = 0; row < SourceRowCount; row++)
+                for (int row = 0; row < added.RowCount && !Cancelled; row++)
                 {
-                    if (!Progress("Appending", row, total))
-                        return;
-                    List<TextDataRowWarning> warnings;
-                    WriteRow(SourceRow(row, out warnings), null, warnings);
-                }
-
-                for (int row = 0; row < added.RowCount; row++)
-                {
-                    if (!Progress("Appending", SourceRowCount + row, total))
+                    if (!Progress("Appending", row, added.RowCount))
                         return;
                     added.GotoRow(row);
                     WriteRow(added.CurrRow.Columns.ConvertAll(delegate(TextDataCell c) { return c.CellValue; }), added.CurrRow.Columns.ConvertAll(delegate(TextDataCell c) { return c.Qualified; }), added.CurrRow.Warnings);

@@ -184,17 +184,7 @@ namespace BelneTia
 			finder.ReportProgress += delegate(object sender, ReportProgressArgs e) { _findWorker.ReportProgress(e.Percentage); };
 			_finder = finder;
 
-			lblProgressTitle.Text = _findMode == FastFinderMode.ReplaceAll ? "Replacing" : "Finding";
-			lblStageText.Text = string.Empty;
-			lblRemainingTime.Text = string.Empty;
-			newProgressBar.Position = 0;
-			bCancel.Enabled = true;
-			CentreProgress();
-			panProgress.Visible = true;
-			panProgress.BringToFront();
-			dataGridCSV.Enabled = false;
-			menus.Enabled = false;
-			toolStripSource.Enabled = false;
+			ShowProgress(_findMode == FastFinderMode.ReplaceAll ? "Replacing" : "Finding", true);
 
 			_findWorker.RunWorkerAsync((Action)delegate
 			{
@@ -204,10 +194,7 @@ namespace BelneTia
 
 		private void findWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			panProgress.Visible = false;
-			menus.Enabled = true;
-			toolStripSource.Enabled = true;
-			dataGridCSV.Enabled = true;
+			HideProgress();
 
 			if (e.Error != null)
 				Utils.MyMessageBox("The search could not be completed:\n\n" + e.Error.Message, this, MessageBoxButtons.OK, MessageBoxIcon.Error);

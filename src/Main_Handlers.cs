@@ -362,19 +362,34 @@ namespace BelneTia
 		private void RunJob(Processor job, string title)
 		{
 			_job = job;
+			ShowProgress(title, true);
+			backgroundWorker.RunWorkerAsync(job);
+		}
+
+		/// <summary>
+		/// Shows panProgress with a title; the menus, toolbar and grid wait until HideProgress.
+		/// </summary>
+		private void ShowProgress(string title, bool cancellable)
+		{
 			lblProgressTitle.Text = title;
 			lblStageText.Text = string.Empty;
 			lblRemainingTime.Text = string.Empty;
 			newProgressBar.Position = 0;
-			bCancel.Enabled = true;
+			bCancel.Enabled = cancellable;
 			CentreProgress();
 			panProgress.Visible = true;
 			panProgress.BringToFront();
 			dataGridCSV.Enabled = false;
 			menus.Enabled = false;
 			toolStripSource.Enabled = false;
+		}
 
-			backgroundWorker.RunWorkerAsync(job);
+		private void HideProgress()
+		{
+			panProgress.Visible = false;
+			menus.Enabled = true;
+			toolStripSource.Enabled = true;
+			dataGridCSV.Enabled = _reader != null;
 		}
 
 		private void CentreProgress()
@@ -402,10 +417,7 @@ namespace BelneTia
 
 		private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			panProgress.Visible = false;
-			menus.Enabled = true;
-			toolStripSource.Enabled = true;
-			dataGridCSV.Enabled = _reader != null;
+			HideProgress();
 
 			Processor job = _job;
 			if (e.Error != null)

@@ -98,20 +98,14 @@ namespace BelneTia
 			if (Utils.MyMessageBox(string.Format("Version {0} of {1} ({2:d}) is available:\n\n{3}\n\nDo you want to install it now?", updater.NewVersion, Application.ProductName, updater.ReleaseDate, updater.ReleaseNotes), this, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 				return;
 
-			lblProgressTitle.Text = "Installing version " + updater.NewVersion;
-			lblStageText.Text = lblRemainingTime.Text = string.Empty;
-			newProgressBar.Position = 0;
-			bCancel.Enabled = false;
-			CentreProgress();
-			panProgress.Visible = true;
-			panProgress.BringToFront();
+			ShowProgress("Installing version " + updater.NewVersion, false);
 			updater.UpdateProgressEvent += delegate(object sender, int progress)
 			{
 				newProgressBar.Position = progress;
 				panProgress.Refresh();
 			};
 			bool installed = updater.DoUpdate();
-			panProgress.Visible = false;
+			HideProgress();
 
 			if (installed)
 				Utils.MyMessageBox("Version " + updater.NewVersion + " has been installed. Restart " + Application.ProductName + " to use it.", this, MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -163,18 +163,8 @@ namespace BelneTia.Tests
             Main main = StartMain();
             OpenCsv(main, WriteFile("big.csv", "A\r\n" + string.Concat(Enumerable.Range(0, 5000).Select(i => (5000 - i) + "\r\n"))));
             int files = Field<List<string>>(main, "_tempFiles").Count;
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                Sort dialog = Application.OpenForms.OfType<Sort>().FirstOrDefault();
-                if (dialog == null)
-                    return;
-                timer.Stop();
-                dialog.cmbMode.SelectedIndex = (int)Numeric;
-                dialog.DialogResult = DialogResult.OK;
-            };
-            timer.Start();
-            Click(main, "tsmiSort");
+            using (AnswerDialog<Sort>(dialog => { dialog.cmbMode.SelectedIndex = (int)Numeric; return DialogResult.OK; }))
+                Click(main, "tsmiSort");
             Field<Button>(main, "bCancel").PerformClick();
             WaitForJob(main);
             Assert.Equal("Cancelled", Field<ToolStripStatusLabel>(main, "tslStatus").Text);

@@ -251,26 +251,6 @@ namespace BelneTia.Tests
         }
 
         /// <summary>
-        /// Answers the next dialog of type T that opens (at start, before Main shows).
-        /// </summary>
-        private static Timer AnswerDialog<T>(Func<T, DialogResult> answer) where T : Form
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                foreach (Form form in Application.OpenForms)
-                    if (form is T && form.Visible)
-                    {
-                        timer.Stop();
-                        form.DialogResult = answer((T)form);
-                        return;
-                    }
-            };
-            timer.Start();
-            return timer;
-        }
-
-        /// <summary>
         /// The stand-in services on a free port, serving the test folder.
         /// </summary>
         private static StandInServices Serve(out string url)

@@ -72,8 +72,17 @@ namespace BelneTia.Tests
         /// </summary>
         public static void WithDialog<T>(Main main, Func<T, DialogResult> fill, Action act) where T : Form
         {
-            Timer timer = new Timer();
-            timer.Interval = 50;
+            using (AnswerDialog(fill))
+                act();
+            WaitForJob(main);
+        }
+
+        /// <summary>
+        /// Answers the next dialog of type T that opens through fill, until the timer is disposed.
+        /// </summary>
+        public static Timer AnswerDialog<T>(Func<T, DialogResult> fill) where T : Form
+        {
+            Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
                 foreach (Form form in Application.OpenForms)
@@ -88,10 +97,7 @@ namespace BelneTia.Tests
                 }
             };
             timer.Start();
-            act();
-            timer.Stop();
-            timer.Dispose();
-            WaitForJob(main);
+            return timer;
         }
 
         public static void WaitForJob(Main main)

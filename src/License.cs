@@ -16,8 +16,9 @@ namespace BelneTia
     public class License : Form
     {
         /// <summary>
-        /// Set when the online check fails, so that the close caused by Unlock's OK result is
-        /// cancelled once.
+        /// No longer set (it would cancel one close): Unlock does not close the dialog through its
+        /// DialogResult, as Mono closes a dialog before the button's Click runs; it sets OK itself
+        /// unless the online check refuses the key, so a refusal leaves it open.
         /// </summary>
         private bool _dontCloseForm;
 
@@ -32,6 +33,7 @@ namespace BelneTia
         public License()
         {
             InitializeComponent();
+            bUnlock.DialogResult = DialogResult.None;
         }
 
         /// <summary>
@@ -106,8 +108,6 @@ namespace BelneTia
            // Only an Invalid result blocks the unlock; any other status carries on.
            if(Utils.LicenseAuthenticatesOnline(CleanupLicenseKey(txtLicenseKey.Text)) == Utils.OAuthStatus.Invalid)
            {
-                _dontCloseForm = true;
-
                 StringBuilder messageBoxText = new StringBuilder();
 
                messageBoxText.Append("** PIRACY WARNING **\n\n");
@@ -126,6 +126,7 @@ namespace BelneTia
             // the settings.
             if (licenseReturnCode != Utils.LicenseReturnCodes.ExtendTrial)
                 BelneTia.Properties.Settings.Default.LicenseKey = CleanupLicenseKey(txtLicenseKey.Text);
+            DialogResult = DialogResult.OK;
         }
 
         public Utils.LicenseReturnCodes licenseReturnCode;

@@ -679,6 +679,7 @@ namespace BelneTia
 		public Save()
 		{
 			InitializeComponent();
+			bGO.DialogResult = DialogResult.None;
 		}
 
 		protected override void Dispose(bool disposing)
@@ -820,6 +821,7 @@ namespace BelneTia
 		private void bGO_Click(object sender, EventArgs e)
 		{
 			_okClicked = true;
+			DialogResult = DialogResult.OK;
 		}
 
 		private void Export_FormClosing(object sender, FormClosingEventArgs e)

@@ -123,11 +123,39 @@ namespace BelneTia.Tests
                 Assert.StartsWith("Invalid record identifier", Utils.LastMessage);
                 d.txtRecordID.Text = "rec";
                 Utils.LastMessage = "";
-                // Mono raises FormClosing before bGO's Click sets the flag, so it is set as .NET would.
-                Set(d, "_okClicked", true);
+                Field<Button>(d, "bGO").PerformClick();
             });
             Assert.Equal("", Utils.LastMessage);
             Assert.Equal(2, XDocument.Load(file).Root.Elements("rec").Count());
+            main.Close();
+        }
+
+        [Fact]
+        public void InvalidXmlNamesAskBeforeSavingAndNoKeepsTheDialogOpen()
+        {
+            Reset();
+            Main main = StartMain();
+            OpenCsv(main, WriteFile("in.csv", "Home City,Age\r\nLeeds,30\r\n"));
+            string file = Path.Combine(Folder, "out.xml");
+            bool openAfterNo = false;
+            foreach (DialogResult answer in new[] { DialogResult.No, DialogResult.Yes })
+            {
+                Utils.LastMessage = "";
+                ClickWithDialog<Save>(main, "tsmiSaveAs", delegate(Save d)
+                {
+                    d.tabs.SelectedTabPageIndex = 1;
+                    d.txtXMLFilename.Text = file;
+                    d.cmbXMLFormat.SelectedIndex = 0;
+                    Utils.AutoAnswer = (text, buttons) => answer;
+                    Field<Button>(d, "bGO").PerformClick();
+                    openAfterNo = answer == DialogResult.No && d.Visible && d.DialogResult == DialogResult.None;
+                    return answer == DialogResult.No ? DialogResult.Cancel : DialogResult.OK;
+                });
+                Assert.StartsWith("The column headers contain names that are invalid for XML", Utils.LastMessage);
+                Assert.Equal(answer == DialogResult.No, openAfterNo);
+                Assert.Equal(answer == DialogResult.Yes, File.Exists(file));
+            }
+            Assert.Contains("Home_City=\"Leeds\"", File.ReadAllText(file));
             main.Close();
         }
 

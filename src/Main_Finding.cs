@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using BelneTia.Core;
@@ -172,7 +173,7 @@ namespace BelneTia
 			int row = cell != null ? cell.RowIndex : 0;
 			int col = cell != null ? cell.ColumnIndex - 2 : 0;
 			FastFinderDirection direction = (FastFinderDirection)settings.FindLastDirection;
-			bool ignoreFirst = cell != null && (direction == FastFinderDirection.Up || direction == FastFinderDirection.Down);
+			bool ignoreFirst = cell != null && cell.ColumnIndex >= 2 && (direction == FastFinderDirection.Up || direction == FastFinderDirection.Down);
 			FastFinderStyle style = (FastFinderStyle)(settings.FindLastStyle + 1);
 			bool matchCase = settings.FindMatchCase;
 			bool columnOnly = settings.FindCurrentColumn;
@@ -262,13 +263,19 @@ namespace BelneTia
 		}
 
 		/// <summary>
-		/// Fits a data column to its longest value; the grid's own fit reads every row.
+		/// Fits a data column to its longest loaded or edited value; the grid's own fit reads every
+		/// row.
 		/// </summary>
 		private void dataGridCSV_ColumnDividerDoubleClick(object sender, DataGridViewColumnDividerDoubleClickEventArgs e)
 		{
 			e.Handled = true;
-			if (e.ColumnIndex >= 2 && e.ColumnIndex - 2 < _columns.Count)
-				dataGridCSV.Columns[e.ColumnIndex].Width = ColumnWidth(_columns[e.ColumnIndex - 2]);
+			if (e.ColumnIndex < 2 || e.ColumnIndex - 2 >= _columns.Count)
+				return;
+			ProcessorColumn shown = new ProcessorColumn(_columns[e.ColumnIndex - 2].LongestString);
+			foreach (Hashtable rowEdits in _reader.UEdits.RowEdits.Values)
+				if (rowEdits.Contains(e.ColumnIndex))
+					shown.Measure((string)rowEdits[e.ColumnIndex]);
+			dataGridCSV.Columns[e.ColumnIndex].Width = ColumnWidth(shown);
 		}
 
 		#endregion

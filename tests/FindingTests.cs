@@ -123,6 +123,11 @@ namespace BelneTia.Tests
             Assert.Equal((int)FastFinderDirection.Down, Settings.Default.FindLastDirection);
             Assert.True(Settings.Default.FindCurrentColumn);
             Assert.False(Settings.Default.FindMatchCase);
+
+            // From the row-number column the row's first data cell is searched too.
+            Grid(main).CurrentCell = Grid(main)[0, 0];
+            Find(main, "Ann", FastFinderStyle.WholeCell, FastFinderDirection.Down);
+            Assert.Equal("0:0", At(main));
             main.Close();
         }
 
@@ -208,6 +213,11 @@ namespace BelneTia.Tests
             grid.Columns[4].Width = 300;
             Invoke(grid, "OnColumnDividerDoubleClick", new DataGridViewColumnDividerDoubleClickEventArgs(4, new HandledMouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
             Assert.Equal(fitted, grid.Columns[4].Width);
+
+            // An edit longer than every loaded value widens the fit.
+            Find(main, "concat", FastFinderStyle.WholeCell, FastFinderDirection.Down, FastFinderMode.ReplaceAll, replace: "a note much longer than any loaded");
+            Invoke(grid, "OnColumnDividerDoubleClick", new DataGridViewColumnDividerDoubleClickEventArgs(4, new HandledMouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
+            Assert.True(grid.Columns[4].Width > fitted);
             main.Close();
         }
 

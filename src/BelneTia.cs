@@ -91,6 +91,9 @@ namespace BelneTia.Core
 			float vmRight = (float)vm.Right;
 			vm = e.MarginBounds;
 			float vmBottom = (float)vm.Bottom;
+			// A page's first column is drawn even when wider than the page, cut off past the right
+			// margin's line.
+			g.SetClip(new RectangleF(e.PageBounds.Left, e.PageBounds.Top, vmRight + 1f - e.PageBounds.Left, e.PageBounds.Height));
 			float fontHeight = this._printFont.GetHeight(g);
 			float rowSpaceForConst = (float)e.MarginBounds.Height / fontHeight - 1f;
 			int currLine = 0;
@@ -110,7 +113,7 @@ namespace BelneTia.Core
 			for (int c = this._startColIndex; c < this._currColumns.Count; c++)
 			{
 				float width = g.MeasureString(this._currColumns[c].LongestString, this._printHeaderFont).Width;
-				bool flag = left + width > vmRight;
+				bool flag = c > this._startColIndex && left + width > vmRight;
 				if (flag)
 				{
 					break;
@@ -144,7 +147,7 @@ namespace BelneTia.Core
 				for (int j = this._startColIndex; j < this._currColumns.Count; j++)
 				{
 					float width2 = g.MeasureString(this._currColumns[j].LongestString, this._printHeaderFont).Width;
-					bool flag2 = left + width2 > vmRight;
+					bool flag2 = j > this._startColIndex && left + width2 > vmRight;
 					if (flag2)
 					{
 						nextColIndex = j;

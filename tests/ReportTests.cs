@@ -180,7 +180,7 @@ namespace BelneTia.Tests
                     page = new PrintPageEventArgs(graphics, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), null);
                     typeof(PrintDocument).GetMethod("OnPrintPage", flags).Invoke(document, new object[] { page });
                     pages++;
-                } while (page.HasMorePages);
+                } while (page.HasMorePages && pages < 50);
                 typeof(PrintDocument).GetMethod("OnEndPrint", flags).Invoke(document, new object[] { new PrintEventArgs() });
                 return pages;
             }
@@ -195,19 +195,50 @@ namespace BelneTia.Tests
             PrintDocument document = null;
             List<int> pageStarts = new List<int>();
             int pages = 0, printed = 0;
+            Preview(main, delegate(PrintDocument shown)
+            {
+                // Every printing starts at the first row, whatever the preview printed before.
+                document = shown;
+                document.PrintPage += delegate { pageStarts.Add(Field<int>(document, "_currRowIndex")); };
+                pages = Render(document) + Render(document);
+                printed = Field<int>(document, "_currRowIndex");
+            });
+
+            Assert.IsType<TabularPrintDocument>(document);
+            Assert.Equal(new[] { 0, 0 }, pageStarts);
+            Assert.Equal(2, pages);
+            Assert.Equal(2, printed);
+            main.Close();
+        }
+
+        [Fact]
+        public void PrintEndsWhenAColumnIsWiderThanThePage()
+        {
+            Reset();
+            Main main = OpenData("Id,Notes,Tail\n1," + new string('n', 400) + ",t\n");
+            int pages = 0;
+            Preview(main, document => pages = Render(document));
+            // Id, then Notes cut off at the right margin, then Tail.
+            Assert.Equal(3, pages);
+            main.Close();
+        }
+
+        /// <summary>
+        /// Clicks Print and hands the preview's document to use, then closes the preview.
+        /// </summary>
+        private static void Preview(Main main, Action<PrintDocument> use)
+        {
+            bool used = false;
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
                 PrintPreviewDialog preview = Application.OpenForms.OfType<PrintPreviewDialog>().FirstOrDefault();
                 if (preview == null)
                     return;
-                if (document == null)
+                if (!used)
                 {
-                    // Every printing starts at the first row, whatever the preview printed before.
-                    document = preview.Document;
-                    document.PrintPage += delegate { pageStarts.Add(Field<int>(document, "_currRowIndex")); };
-                    pages = Render(document) + Render(document);
-                    printed = Field<int>(document, "_currRowIndex");
+                    used = true;
+                    use(preview.Document);
                 }
                 // Without a printer the preview says so in a message box: closed too.
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != main && f != preview).ToList())
@@ -217,12 +248,6 @@ namespace BelneTia.Tests
             timer.Start();
             Click(main, "tsbPrint");
             timer.Stop();
-
-            Assert.IsType<TabularPrintDocument>(document);
-            Assert.Equal(new[] { 0, 0 }, pageStarts);
-            Assert.Equal(2, pages);
-            Assert.Equal(2, printed);
-            main.Close();
         }
 
         [Theory]

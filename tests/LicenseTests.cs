@@ -137,6 +137,7 @@ namespace BelneTia.Tests
 
         [Theory]
         [InlineData("0.0.1", "You have the latest version")]
+        [InlineData("0.10.1", "You have the latest version")]
         [InlineData(null, "Failed to download auto update configuration")]
         public void CheckForUpdateReportsNoUpdateAndFailure(string version, string message)
         {
@@ -210,6 +211,21 @@ namespace BelneTia.Tests
         }
 
         [Fact]
+        public void UpdateSkipsAFileThatIsNotOlder()
+        {
+            Reset();
+            string url, program = ProgramCopy();
+            using (Serve(out url))
+            {
+                // The program copy is version 1.0.0, newer than 0.10.1.
+                Updater updater = new Updater(Describe(url, "9.9.9", "BelneTia.exe", 5, "0.10.1"), program);
+                Assert.Equal(Updater.UpdateStatus.NewUpdate, updater.UpdateAvailable("1.0.0"));
+                Assert.True(updater.DoUpdate());
+            }
+            Assert.NotEqual("notes", File.ReadAllText(Path.Combine(program, "BelneTia.exe")));
+        }
+
+        [Fact]
         public void HelpItemsOpenVendorPagesAndAboutShowsState()
         {
             Reset();
@@ -263,11 +279,12 @@ namespace BelneTia.Tests
             return new StandInServices(port, Folder);
         }
 
-        private static string Describe(string url, string version, string dest = "UpdateNotes.txt", int size = 5)
+        private static string Describe(string url, string version, string dest = "UpdateNotes.txt", int size = 5, string fileVersion = null)
         {
             WriteFile("notes.txt", "notes");
             WriteFile("update.xml", "<root><version>" + version + "</version><releaseDate>2024-06-01</releaseDate><notes>Faster loading</notes><sourceURL>" + url
-                + "</sourceURL><actions><action type=\"COPYFILE\" source=\"notes.txt\" dest=\"" + dest + "\" size=\"" + size + "\" /></actions></root>");
+                + "</sourceURL><actions><action type=\"COPYFILE\" source=\"notes.txt\" dest=\"" + dest + "\" size=\"" + size + "\""
+                + (fileVersion == null ? "" : " version=\"" + fileVersion + "\"") + " /></actions></root>");
             return url + "update.xml";
         }
 

@@ -64,8 +64,8 @@ namespace BelneTia.Core
                     _releaseVersion = _xmlConfig.SelectSingleNode("root/version").InnerText;
                     _sourceURL = _xmlConfig.SelectSingleNode("root/sourceURL").InnerText;
                     if (!_sourceURL.EndsWith("/")) _sourceURL += "/";
-                    int curr = int.Parse(currentVersion.Replace(".", ""));
-                    int update = int.Parse(_releaseVersion.Replace(".", ""));
+                    Version curr = new Version(currentVersion);
+                    Version update = new Version(_releaseVersion);
 
                     if (update > curr)
                         retStatus = UpdateStatus.NewUpdate;
@@ -131,9 +131,9 @@ namespace BelneTia.Core
                             if (action.Attributes["version"] != null && File.Exists(_rootPath + dest))
                             {
                                 // Check to see if current version is less than downloaded version
-                                int downloadVersion = int.Parse(action.Attributes["version"].InnerText.Replace(".", ""));
+                                Version downloadVersion = new Version(action.Attributes["version"].InnerText);
                                 FileVersionInfo currentVersionFile = FileVersionInfo.GetVersionInfo(_rootPath + dest);
-                                int currVer = int.Parse(currentVersionFile.FileMajorPart.ToString() + currentVersionFile.FileMinorPart.ToString() + currentVersionFile.FileBuildPart.ToString());
+                                Version currVer = new Version(currentVersionFile.FileMajorPart, currentVersionFile.FileMinorPart, currentVersionFile.FileBuildPart);
                                 if (downloadVersion <= currVer)
                                     newFileVersion = true;
                             }
@@ -161,11 +161,12 @@ namespace BelneTia.Core
 
                                     if (!abortOperations)
                                     {
-                                        // move file from temp to program directory
+                                        // move file from temp to program directory; the entry comes first so a
+                                        // failed move still restores the backup
                                         try
                                         {
-                                            File.Move(tempFile, _rootPath + dest);
                                             _rollback.Insert(0, new RollbackEntry(RollbackTypes.CopyFile, _rootPath + dest));
+                                            File.Move(tempFile, _rootPath + dest);
                                         }
                                         catch
                                         {
@@ -189,9 +190,11 @@ namespace BelneTia.Core
                                     abortOperations = true;
                                 }
                             }
+                            File.Delete(tempFile);
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            _lastErrorMessage = "Failed to process " + action.OuterXml + "\n" + ex.Message;
                             abortOperations = true;
                         }
 
@@ -266,9 +269,9 @@ namespace BelneTia.Core
             {
                 // Restore program to original state - proceed with next below
                 // Rollback each action - including deleting folders, removing files, restoringfiles
-                try
+                foreach (RollbackEntry r in _rollback)
                 {
-                    foreach (RollbackEntry r in _rollback)
+                    try
                     {
                         switch (r.Type)
                         {
@@ -290,10 +293,11 @@ namespace BelneTia.Core
                                 break;
                         }
                     }
-                }
-                catch
-                {
-                    //Serious error has occured that cannot be rolled back :(
+                    catch
+                    {
+                        //Serious error has occured that cannot be rolled back :(
+                        _lastErrorMessage += "\nFailed to restore " + r.FilePath;
+                    }
                 }
                 return false;
             }
@@ -345,12 +349,14 @@ namespace BelneTia.Core
         {
             // Download file and return status
 
+            BinaryReader fileReader = null;
+            BinaryWriter fileWriter = null;
             try
             {
                 WebRequest wr = WebRequest.Create(sourceURL);
                 wr.Proxy.Credentials = CredentialCache.DefaultCredentials;
-                BinaryReader fileReader = new BinaryReader(wr.GetResponse().GetResponseStream());
-                BinaryWriter fileWriter = new BinaryWriter(new FileStream(destFile, FileMode.Create, FileAccess.Write, FileShare.None));
+                fileReader = new BinaryReader(wr.GetResponse().GetResponseStream());
+                fileWriter = new BinaryWriter(new FileStream(destFile, FileMode.Create, FileAccess.Write, FileShare.None));
                 bool foundEOF = false;
                 int actualSize = 0;
 
@@ -376,6 +382,8 @@ namespace BelneTia.Core
             }
             catch
             {
+                if (fileReader != null) fileReader.Close();
+                if (fileWriter != null) fileWriter.Close();
                 return DownloadFailReasons.FileNotFound;
             }
 

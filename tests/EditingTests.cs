@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BelneTia.Core;
@@ -167,6 +170,14 @@ namespace BelneTia.Tests
             Click(main, "tsmiUndo");
             Assert.Equal("1,2,3", Row(main, 0));
             Assert.Equal(3, grid.RowCount);
+
+            // A row file that cannot be appended to adds no row, and the rows can still be read.
+            FastDataReaderWriter reader = Field<FastDataReaderWriter>(main, "_reader");
+            using (new FileStream(Field<List<string>>(main, "_tempFiles").Last(), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                Click(main, "tsmiAddRow");
+            Assert.Equal(3, grid.RowCount);
+            Assert.True(Within(delegate { reader.GotoRow(2); }));
+            Assert.Equal("7", reader.CurrRow.Columns[0].CellValue);
             Done(main);
         }
 

@@ -89,6 +89,14 @@ namespace BelneTia.Tests
             Assert.Equal("14", Walk(main, "tsbNextWarning", "tsbNextWarning"));
             Assert.Equal("Too many columns (5)", Field<DataGridView>(main, "warningsGrid")[0, 0].Value);
             Assert.Equal("411", Walk(main, "tsbNextWarning", "tsbPrevWarning", "tsbPrevWarning"));
+
+            FastDataReaderWriter reader = Field<FastDataReaderWriter>(main, "_reader");
+            Current(main, 1, 0);
+            Click(main, "tsmiClearWarning");
+            Current(main, 4, 0);
+            Click(main, "tsmiClearWarning");
+            Assert.False(reader.HasWarnings(4));
+            Assert.True(reader.AllWarningsCleared);
             main.Close();
         }
 

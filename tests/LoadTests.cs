@@ -61,6 +61,26 @@ namespace BelneTia.Tests
         }
 
         [Fact]
+        public void AnUnreadableRowLeavesTheOthersReadable()
+        {
+            Reset();
+            Main main = StartMain();
+            OpenCsv(main, WriteFile("a.csv", "A\r\n1\r\n2\r\n3\r\n"));
+            ProcessorRowPositionData positions = Field<FastDataReaderWriter>(main, "_reader").RowPositionCache;
+            byte[] rows = File.ReadAllBytes(Field<List<string>>(main, "_tempFiles").Last());
+            main.Close();
+
+            // The last row's warning count is cut short.
+            string cut = Path.Combine(Folder, "cut.bin");
+            File.WriteAllBytes(cut, rows.Take(rows.Length - 2).ToArray());
+            FastDataReaderWriter reader = new FastDataReaderWriter();
+            List<long> warnings = new List<long>();
+            Assert.Throws<EndOfStreamException>(() => reader.Open(cut, 1, ref positions, ref warnings, 0));
+            Assert.True(Within(delegate { reader.GotoRow(0); }));
+            Assert.Equal("1", reader.CurrRow.Columns[0].CellValue);
+        }
+
+        [Fact]
         public void MissingFileAndCancelLeaveTheWindowAsItWas()
         {
             Reset();

@@ -53,6 +53,17 @@ namespace BelneTia.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
+        /// <summary>
+        /// Runs act on a thread of its own; false when it has not returned within five seconds.
+        /// </summary>
+        public static bool Within(Action act)
+        {
+            System.Threading.Thread thread = new System.Threading.Thread(delegate() { act(); });
+            thread.IsBackground = true;
+            thread.Start();
+            return thread.Join(5000);
+        }
+
         public static void Click(Main main, string item)
         {
             Field<ToolStripItem>(main, item).PerformClick();

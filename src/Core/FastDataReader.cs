@@ -92,83 +92,87 @@ namespace BelneTia.Core
         {
             while (_performingGoto) Thread.Sleep(10);
             _performingGoto = true;
-            
-            rowNumber = UEdits.AdjustRow(rowNumber);
-            
-            if (rowNumber < _diskBasedRowCount)
+            try
             {
-                if (this._fileInB != null)
+                rowNumber = UEdits.AdjustRow(rowNumber);
+            
+                if (rowNumber < _diskBasedRowCount)
                 {
-                    if (rowNumber != _lastReadRow) 
+                    if (this._fileInB != null)
                     {
-                        if (_rowCacheIndex.ContainsKey(rowNumber))
-                            CurrRow = (FastCacheRow)_rowCacheIndex[rowNumber];
-                        else
+                        if (rowNumber != _lastReadRow) 
                         {
-                            SeekCount++;
-                            try
+                            if (_rowCacheIndex.ContainsKey(rowNumber))
+                                CurrRow = (FastCacheRow)_rowCacheIndex[rowNumber];
+                            else
                             {
-                                int actPage = rowNumber/1024;
-                                int pageRow = rowNumber - ((rowNumber / 1024) * 1024);
-                                ProcessorRowPositionPage rowPositionPage = RowPositionCache.Pages[actPage];
-                                long targetPosition = rowPositionPage.PageOffset;
+                                SeekCount++;
+                                try
+                                {
+                                    int actPage = rowNumber/1024;
+                                    int pageRow = rowNumber - ((rowNumber / 1024) * 1024);
+                                    ProcessorRowPositionPage rowPositionPage = RowPositionCache.Pages[actPage];
+                                    long targetPosition = rowPositionPage.PageOffset;
 
-                                if (pageRow > 0)
-                                    targetPosition += rowPositionPage.RowOffsets[pageRow - 1];
+                                    if (pageRow > 0)
+                                        targetPosition += rowPositionPage.RowOffsets[pageRow - 1];
 
-                                this._fileInB.BaseStream.Seek(targetPosition - this._fileInB.BaseStream.Position, SeekOrigin.Current);
+                                    this._fileInB.BaseStream.Seek(targetPosition - this._fileInB.BaseStream.Position, SeekOrigin.Current);
+                                }
+                                catch (Exception)
+                                {
+                                    // Failed to seek so read from current position
+                                }
+
+                                CurrRow = new FastCacheRow();
+
+                                for (int col = 0; col < _columnCount; col++)
+                                {
+                                    CurrRow.Columns.Add(new TextDataCell(_fileInB.ReadBoolean(),_fileInB.ReadString()));
+                                }
+
+                                int numOfWarnings = _fileInB.ReadInt32();
+
+                                for (int i = 0; i < numOfWarnings; i++)
+                                {
+                                    TextDataWarningTypes tdwt = (TextDataWarningTypes)_fileInB.ReadInt32();
+                                    int cols = _fileInB.ReadInt32();
+                                    CurrRow.Warnings.Add(new TextDataRowWarning(tdwt, cols));
+                                }
+
+                                AddRow2Cache(rowNumber, CurrRow);
                             }
-                            catch (Exception)
-                            {
-                                // Failed to seek so read from current position
-                            }
 
-                            CurrRow = new FastCacheRow();
-
-                            for (int col = 0; col < _columnCount; col++)
-                            {
-                                CurrRow.Columns.Add(new TextDataCell(_fileInB.ReadBoolean(),_fileInB.ReadString()));
-                            }
-
-                            int numOfWarnings = _fileInB.ReadInt32();
-
-                            for (int i = 0; i < numOfWarnings; i++)
-                            {
-                                TextDataWarningTypes tdwt = (TextDataWarningTypes)_fileInB.ReadInt32();
-                                int cols = _fileInB.ReadInt32();
-                                CurrRow.Warnings.Add(new TextDataRowWarning(tdwt, cols));
-                            }
-
-                            AddRow2Cache(rowNumber, CurrRow);
-                        }
-
-                        _lastReadRow = rowNumber;
+                            _lastReadRow = rowNumber;
                     
-                        if (rowNumber < WarningsCleared.Count)
-                            CurrRow.IgnoreWarnings = WarningsCleared[rowNumber];
-                        else
-                            CurrRow.IgnoreWarnings = true;
+                            if (rowNumber < WarningsCleared.Count)
+                                CurrRow.IgnoreWarnings = WarningsCleared[rowNumber];
+                            else
+                                CurrRow.IgnoreWarnings = true;
+                        }
+                    }
+                    else
+                    {
+                        if (rowNumber != _lastReadRow)
+                        {
+                            if (_rowCacheIndex.ContainsKey(rowNumber))
+                                CurrRow = (FastCacheRow)_rowCacheIndex[rowNumber];
+                        }
                     }
                 }
                 else
                 {
                     if (rowNumber != _lastReadRow)
                     {
-                        if (_rowCacheIndex.ContainsKey(rowNumber))
-                            CurrRow = (FastCacheRow)_rowCacheIndex[rowNumber];
+                        CurrRow = _dummyBlankRow;
+                        _lastReadRow = rowNumber;
                     }
                 }
             }
-            else
+            finally
             {
-                if (rowNumber != _lastReadRow)
-                {
-                    CurrRow = _dummyBlankRow;
-                    _lastReadRow = rowNumber;
-                }
+                _performingGoto = false;
             }
-
-            _performingGoto = false;
         }
 
         public bool AddNewRow()
@@ -178,10 +182,11 @@ namespace BelneTia.Core
             _performingGoto = true;
             long returnPosition = _fileInB.BaseStream.Position;
             _fileInB.Close();
+            BinaryWriter logWriter = null;
 
             try
             {
-                BinaryWriter logWriter = new BinaryWriter(new FileStream(_fileName, FileMode.Append, FileAccess.Write, FileShare.None), Encoding.GetEncoding(Settings.Default.TextCodePage));
+                logWriter = new BinaryWriter(new FileStream(_fileName, FileMode.Append, FileAccess.Write, FileShare.None), Encoding.GetEncoding(Settings.Default.TextCodePage));
 
                 // increment row cache
                 // ----------------------
@@ -226,6 +231,11 @@ namespace BelneTia.Core
             }
             catch
             {
+                // The reader goes back to where it was, so later rows can still be read.
+                if (logWriter != null) logWriter.Close();
+                _fileInB = new BinaryReader(new FileStream(_fileName, FileMode.Open, FileAccess.Read, FileShare.Read), Encoding.GetEncoding(Settings.Default.TextCodePage));
+                _fileInB.BaseStream.Seek(returnPosition, SeekOrigin.Begin);
+                _performingGoto = false;
                 return false;
             }
         }
@@ -244,17 +254,20 @@ namespace BelneTia.Core
 
         public void HideRowWarnings(int rowNumber)
         {
+            this.GotoRow(rowNumber);
             rowNumber = this.UEdits.AdjustRow(rowNumber);
 
-            if (rowNumber < this.WarningsCleared.Count)
+            if (rowNumber < this.WarningsCleared.Count && !this.WarningsCleared[rowNumber])
             {
                 this.WarningsCleared[rowNumber] = true;
 
+                // The warning positions are datafile rows; FindWarningPosition takes and returns
+                // rows as the user sees them.
                 if (rowNumber == this._topWarningPosition)
-                    this._topWarningPosition = this.FindWarningPosition(this._topWarningPosition, true);
+                    this._topWarningPosition = this.UEdits.AdjustRow((int)this.FindWarningPosition(this.UEdits.ReverseAdjustRow(rowNumber), true));
 
                 if (rowNumber == this._bottomWarningPosition)
-                    this._bottomWarningPosition = this.FindWarningPosition(this._bottomWarningPosition, false);
+                    this._bottomWarningPosition = this.UEdits.AdjustRow((int)this.FindWarningPosition(this.UEdits.ReverseAdjustRow(rowNumber), false));
 
                 if (this._topWarningPosition == -1 && this._bottomWarningPosition == -1)
                     this.AllWarningsCleared = true;
@@ -276,10 +289,10 @@ namespace BelneTia.Core
 
         public bool HasWarnings(int rowNumber)
         {
-            if (rowNumber != this.CurrRow.Row)
+            if (this.UEdits.AdjustRow(rowNumber) != this.CurrRow.Row)
                 this.GotoRow(rowNumber);
 
-            return (this.CurrRow.Warnings.Count > 0 && !this.WarningsCleared[rowNumber]);
+            return (this.CurrRow.Warnings.Count > 0 && !this.WarningsCleared[this.UEdits.AdjustRow(rowNumber)]);
         }
 
         public long FindWarningPosition(long startPos, bool findNext)

@@ -77,6 +77,7 @@ namespace BelneTia.Core
 		{
 			base.OnEndPrint(e);
 			this._printFont.Dispose();
+			this._printHeaderFont.Dispose();
 		}
 
 		protected override void OnPrintPage(PrintPageEventArgs e)
@@ -107,8 +108,8 @@ namespace BelneTia.Core
 			float left = vmLeft;
 			if (this._drawLines)
 			{
-				g.DrawLine(new Pen(Brushes.DarkGray), vmLeft, vmTop, vmRight, vmTop);
-				g.DrawLine(new Pen(Brushes.DarkGray), vmLeft, vmTop, vmLeft, vmBottom);
+				g.DrawLine(Pens.DarkGray, vmLeft, vmTop, vmRight, vmTop);
+				g.DrawLine(Pens.DarkGray, vmLeft, vmTop, vmLeft, vmBottom);
 			}
 			for (int c = this._startColIndex; c < this._currColumns.Count; c++)
 			{
@@ -123,19 +124,19 @@ namespace BelneTia.Core
 				bool drawLines = this._drawLines;
 				if (drawLines)
 				{
-					g.DrawLine(new Pen(Brushes.DarkGray), left, vmTop, left, vmBottom);
+					g.DrawLine(Pens.DarkGray, left, vmTop, left, vmBottom);
 				}
 			}
 			bool drawLines2 = this._drawLines;
 			if (drawLines2)
 			{
-				g.DrawLine(new Pen(Brushes.DarkGray), vmRight, vmTop, vmRight, vmBottom);
+				g.DrawLine(Pens.DarkGray, vmRight, vmTop, vmRight, vmBottom);
 			}
 			currLine++;
 			bool drawLines3 = this._drawLines;
 			if (drawLines3)
 			{
-				g.DrawLine(new Pen(Brushes.DarkGray), vmLeft, vmTop + (float)currLine * fontHeight, vmRight, vmTop + (float)currLine * fontHeight);
+				g.DrawLine(Pens.DarkGray, vmLeft, vmTop + (float)currLine * fontHeight, vmRight, vmTop + (float)currLine * fontHeight);
 			}
 			currLine++;
 			bool notCompleted = false;
@@ -163,7 +164,7 @@ namespace BelneTia.Core
 			bool drawLines4 = this._drawLines;
 			if (drawLines4)
 			{
-				g.DrawLine(new Pen(Brushes.DarkGray), vmLeft, vmBottom, vmRight, vmBottom);
+				g.DrawLine(Pens.DarkGray, vmLeft, vmBottom, vmRight, vmBottom);
 			}
 			bool flag3 = notCompleted;
 			if (flag3)

@@ -212,12 +212,13 @@ namespace BelneTia
 
         private bool SaveFilter(string fileName, bool verbose)
         {
+            BinaryWriter bw = null;
             try
             {
                 // Layout: a fixed marker, the match index, the row limit or -1, the rule count,
                 // then three length-prefixed strings per rule. For two rules that is 16 bytes of
                 // integers followed by six strings.
-                BinaryWriter bw = new BinaryWriter(new FileStream(fileName, FileMode.Create, FileAccess.Write, FileShare.None));
+                bw = new BinaryWriter(new FileStream(fileName, FileMode.Create, FileAccess.Write, FileShare.None));
                 bw.Write(310577);
                 bw.Write(cmbMatchStyle.SelectedIndex);
                 if (this.chkRowLimit.Checked == true)
@@ -251,6 +252,7 @@ namespace BelneTia
             }
             catch
             {
+                if (bw != null) bw.Close();
                 if (verbose == true)
                 {
                     BelneTia.Core.Utils.MyMessageBox("Failed to save filter.", this, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -261,14 +263,16 @@ namespace BelneTia
 
         private bool LoadFilter(string fileName, bool verbose)
         {
+            BinaryReader br = null;
             try
             {
-                BinaryReader br = new BinaryReader(new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.None));
+                br = new BinaryReader(new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.None));
                 int fourCC = br.ReadInt32();
                 // A wrong marker returns before anything is cleared, so the current rules stay as
                 // they were.
                 if (fourCC != 310577)
                 {
+                    br.Close();
                     if (verbose == true)
                     {
                         BelneTia.Core.Utils.MyMessageBox("This is not a valid filter file.", this, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -331,6 +335,7 @@ namespace BelneTia
             }
             catch
             {
+                if (br != null) br.Close();
                 if (verbose == true)
                 {
                     BelneTia.Core.Utils.MyMessageBox("Failed to load filter.", this, MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -133,7 +133,7 @@ namespace BelneTia {
 
                 // The line-break index is cast straight to TextDataLineBreakTypes. The item order
                 // in cmbLinebreak must therefore match that enum.
-                if (Scanner.Run(txtFilename.Text, ((BelneTia.Core.CodePageRepository)cmbEncoding.SelectedItem).encoding.CodePage, (TextDataLineBreakTypes)cmbLinebreak.SelectedIndex))
+                if (Scanner.Run(txtFilename.Text, cmbEncoding.SelectedItem != null ? ((BelneTia.Core.CodePageRepository)cmbEncoding.SelectedItem).encoding.CodePage : Properties.Settings.Default.TextCodePage, (TextDataLineBreakTypes)cmbLinebreak.SelectedIndex))
                     cmbDelimiter.Text = Utils.Char2Text(Scanner.BestDelimiter).Replace("&&", "&");
                 else
                     cmbDelimiter.Text = Utils.Char2Text(',');
@@ -497,7 +497,8 @@ namespace BelneTia {
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void fixedWidthGrid_CellDoubleClick(object sender, DataGridViewCellEventArgs e) {
-            ToggleFixedColumn(e.ColumnIndex);
+            // A header's double-click is handled above, and a row header has no column.
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0) ToggleFixedColumn(e.ColumnIndex);
         }
 
         /// <summary>

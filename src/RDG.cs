@@ -470,6 +470,7 @@ namespace BelneTia
             }
             catch
             {
+                reader.Close();
                 Core.Utils.MyMessageBox("An error has occurred when trying to parse file:\n\n" + inFile, this,
                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
@@ -490,7 +491,7 @@ namespace BelneTia
 
             string outFile = Core.Utils.GenerateTempFile(true) + ".txt";
 
-            StreamWriter writer;
+            StreamWriter writer = null;
 
             //preload extra column types
             var extracols = int.Parse(txtExtraColumns.Text);
@@ -719,6 +720,7 @@ namespace BelneTia
             }
             catch
             {
+                if (writer != null) writer.Close();
                 Core.Utils.MyMessageBox("Failed to create random data file.", this, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -777,8 +779,15 @@ namespace BelneTia
         private void txtNoRecords_EditValueChanged(object sender, EventArgs e)
         {
             // Limits the count to 1 through 10,000,000. Setting Text raises this event again with
-            // an in-range value, so it stops there.
-            int val = int.Parse(txtNoRecords.Text);
+            // an in-range value, so it stops there. An emptied box shows 1, selected so that typing
+            // replaces it.
+            int val;
+            if (!int.TryParse(txtNoRecords.Text, out val))
+            {
+                txtNoRecords.Text = "1";
+                txtNoRecords.SelectAll();
+                return;
+            }
             if (val > 10000000)
             {
                 txtNoRecords.Text = "10000000";
@@ -792,8 +801,15 @@ namespace BelneTia
 
         private void txtExtraColumns_EditValueChanged(object sender, EventArgs e)
         {
-            // Caps extra columns at 1000.
-            int val = int.Parse(txtExtraColumns.Text);
+            // Caps extra columns at 1000. An emptied box shows 0, selected so that typing replaces
+            // it.
+            int val;
+            if (!int.TryParse(txtExtraColumns.Text, out val))
+            {
+                txtExtraColumns.Text = "0";
+                txtExtraColumns.SelectAll();
+                return;
+            }
             if (val > 1000)
             {
                 txtExtraColumns.Text = "1000";

@@ -646,7 +646,7 @@ namespace BelneTia
 					break;
 			}
 			chkSplitSize.Enabled = splitResultsAvailable;
-			txtSplitSize.Enabled = splitResultsAvailable;
+			txtSplitSize.Enabled = splitResultsAvailable && chkSplitSize.Checked;
 			if (selectedFilename.Length > 0)
 			{
 				// GetDirectoryName throws on illegal path characters and returns null for a root

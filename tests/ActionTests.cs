@@ -82,6 +82,26 @@ namespace BelneTia.Tests
         }
 
         [Fact]
+        public void FilterRulesSaveAgainAfterAFailedSave()
+        {
+            Main main = Open();
+            string file = System.IO.Path.Combine(Folder, "rules.fil");
+            ClickWithDialog<Filter>(main, "tsbFilter", delegate(Filter dialog)
+            {
+                // What the Save button does once its file dialog is answered.
+                System.Reflection.MethodInfo save = typeof(Filter).GetMethod("SaveFilter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                dialog.chkRowLimit.Checked = true;
+                dialog.txtRowLimit.Text = "";
+                save.Invoke(dialog, new object[] { file, true });
+                dialog.txtRowLimit.Text = "2";
+                save.Invoke(dialog, new object[] { file, true });
+                return DialogResult.Cancel;
+            });
+            Assert.Equal(2, BitConverter.ToInt32(System.IO.File.ReadAllBytes(file), 8));
+            main.Close();
+        }
+
+        [Fact]
         public void TidyChangesCheckedColumns()
         {
             Main main = Open();

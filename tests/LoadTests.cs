@@ -268,6 +268,17 @@ namespace BelneTia.Tests
 
             rows = Load("name\ncafé\n", j => j.CodePage = 1252, out job, Encoding.GetEncoding(1252));
             Assert.Equal("café", rows[0].Columns[0].CellValue);
+
+            // A remembered code page that this machine does not list selects no encoding.
+            Main main = StartMain();
+            int codePage = Settings.Default.TextCodePage;
+            Settings.Default.TextCodePage = 1361;
+            Settings.Default.LastReadFileName = WriteFile("b.csv", "a;b\n");
+            string delimiter = null;
+            ClickWithDialog<OpenFile>(main, "tsbOpen", delegate(OpenFile dialog) { delimiter = dialog.cmbDelimiter.Text; return DialogResult.Cancel; });
+            Settings.Default.TextCodePage = codePage;
+            main.Close();
+            Assert.Equal(",", delimiter);
         }
 
         [Fact]

@@ -118,14 +118,19 @@ namespace BelneTia.Tests
             main.Close();
         }
 
-        private static void Generate(Main main, string records)
+        private static string Generate(Main main, string records)
         {
+            string emptied = null;
             ClickWithDialog<RDG>(main, "tsbRDG", delegate(RDG dialog)
             {
+                // An emptied box shows its lowest value.
+                dialog.txtNoRecords.Text = dialog.txtExtraColumns.Text = "";
+                emptied = dialog.txtNoRecords.Text + dialog.txtExtraColumns.Text;
                 dialog.txtNoRecords.Text = records;
                 Field<Button>(dialog, "bGenerate").PerformClick();
                 return DialogResult.OK;
             });
+            return emptied;
         }
 
         [Fact]
@@ -135,7 +140,7 @@ namespace BelneTia.Tests
             Main main = StartMain();
             // The test host is not the program: its folder stands in for the program's.
             Settings.Default.ReportsPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports") + Path.DirectorySeparatorChar;
-            Generate(main, "50");
+            Assert.Equal("10", Generate(main, "50"));
 
             DataGridView grid = Grid(main);
             Assert.Equal(50, grid.RowCount);

@@ -220,23 +220,23 @@ namespace BelneTia.Core
                 logWriter.Write(0);
                 logWriter.BaseStream.Flush();
                 logWriter.Close();
-
-                _fileInB = new BinaryReader(new FileStream(_fileName, FileMode.Open, FileAccess.Read, FileShare.Read), Encoding.GetEncoding(Settings.Default.TextCodePage));
-
-                // return reader to original position
-                _fileInB.BaseStream.Seek(returnPosition, SeekOrigin.Begin);
                 _diskBasedRowCount++;
-                _performingGoto = false;
                 return true;
             }
             catch
             {
-                // The reader goes back to where it was, so later rows can still be read.
                 if (logWriter != null) logWriter.Close();
+                return false;
+            }
+            finally
+            {
+                // Whether or not the row was added, the reader goes back to where it was, so later
+                // rows can still be read.
                 _fileInB = new BinaryReader(new FileStream(_fileName, FileMode.Open, FileAccess.Read, FileShare.Read), Encoding.GetEncoding(Settings.Default.TextCodePage));
+
+                // return reader to original position
                 _fileInB.BaseStream.Seek(returnPosition, SeekOrigin.Begin);
                 _performingGoto = false;
-                return false;
             }
         }
 
@@ -289,10 +289,11 @@ namespace BelneTia.Core
 
         public bool HasWarnings(int rowNumber)
         {
-            if (this.UEdits.AdjustRow(rowNumber) != this.CurrRow.Row)
+            int diskRow = this.UEdits.AdjustRow(rowNumber);
+            if (diskRow != this.CurrRow.Row)
                 this.GotoRow(rowNumber);
 
-            return (this.CurrRow.Warnings.Count > 0 && !this.WarningsCleared[this.UEdits.AdjustRow(rowNumber)]);
+            return (this.CurrRow.Warnings.Count > 0 && !this.WarningsCleared[diskRow]);
         }
 
         public long FindWarningPosition(long startPos, bool findNext)

@@ -10,7 +10,7 @@ using BelneTia.Core;
 namespace BelneTia
 {
 	/// <summary>
-	/// The actions that rewrite the data: Filter, Tidy, Sort, Modify Structure, Auto Populate and Deduplication (section E).
+	/// The actions that rewrite the data: Filter, Tidy, Sort, Modify Structure, Auto Populate and Deduplication.
 	/// The toolbar button, Action menu item and context-menu item of each do the same.
 	/// </summary>
 	public partial class Main : Form

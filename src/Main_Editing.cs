@@ -8,7 +8,7 @@ using BelneTia.Properties;
 namespace BelneTia
 {
 	/// <summary>
-	/// Cell and row editing, undo, history and the inspector (section C).
+	/// Cell and row editing, undo, history and the inspector.
 	/// </summary>
 	public partial class Main : Form
 	{

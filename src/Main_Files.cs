@@ -9,7 +9,7 @@ using BelneTia.TDR;
 namespace BelneTia
 {
 	/// <summary>
-	/// Save, Save As, Append and the file viewers (section B).
+	/// Save, Save As, Append and the file viewers.
 	/// </summary>
 	public partial class Main : Form
 	{

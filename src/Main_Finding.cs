@@ -9,7 +9,7 @@ using BelneTia.TDR;
 namespace BelneTia
 {
 	/// <summary>
-	/// Warnings, Find and Replace, Go To, and the column header menu (section D).
+	/// Warnings, Find and Replace, Go To, and the column header menu.
 	/// </summary>
 	public partial class Main : Form
 	{

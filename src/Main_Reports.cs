@@ -8,7 +8,7 @@ using BelneTia.Properties;
 namespace BelneTia
 {
 	/// <summary>
-	/// Data Analysis, Text Mining, Options, the Random Data Generator and Print (section F).
+	/// Data Analysis, Text Mining, Options, the Random Data Generator and Print.
 	/// </summary>
 	public partial class Main : Form
 	{

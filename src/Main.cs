@@ -485,7 +485,7 @@ namespace BelneTia
 			this.tsbAutoPopulate.Name = "tsbAutoPopulate";
 			this.tsbAutoPopulate.Size = new System.Drawing.Size(23, 22);
 			this.tsbAutoPopulate.Text = "Auto Populate";
-			this.tsbAutoPopulate.Click += new System.EventHandler(this.tsbAutoNumber_Click);
+			this.tsbAutoPopulate.Click += new System.EventHandler(this.tsbAutoPopulate_Click);
 			// 
 			// tsbDataAnalysis
 			// 
@@ -1123,7 +1123,7 @@ namespace BelneTia
 			this.tsmiShowDetailTabs.Name = "tsmiShowDetailTabs";
 			this.tsmiShowDetailTabs.Size = new System.Drawing.Size(169, 22);
 			this.tsmiShowDetailTabs.Text = "Show Detail Tabs";
-            this.tsmiShowDetailTabs.Click += new System.EventHandler(this.tsmiShowWarnings_Click);
+            this.tsmiShowDetailTabs.Click += new System.EventHandler(this.tsmiShowDetailTabs_Click);
 			// 
 			// tsmiHideDetailTabs
 			// 
@@ -1131,7 +1131,7 @@ namespace BelneTia
 			this.tsmiHideDetailTabs.Name = "tsmiHideDetailTabs";
 			this.tsmiHideDetailTabs.Size = new System.Drawing.Size(169, 22);
 			this.tsmiHideDetailTabs.Text = "Hide Detail Tabs";
-			this.tsmiHideDetailTabs.Click += new System.EventHandler(this.tsmiHideWarnings_Click);
+			this.tsmiHideDetailTabs.Click += new System.EventHandler(this.tsmiHideDetailTabs_Click);
 			// 
 			// tsmiShowRowNumbers
 			// 
@@ -1245,7 +1245,7 @@ namespace BelneTia
 			this.tsmiAutoPopulate.Name = "tsmiAutoPopulate";
 			this.tsmiAutoPopulate.Size = new System.Drawing.Size(196, 22);
 			this.tsmiAutoPopulate.Text = "Auto Populate";
-			this.tsmiAutoPopulate.Click += new System.EventHandler(this.tsbAutoNumber_Click);
+			this.tsmiAutoPopulate.Click += new System.EventHandler(this.tsbAutoPopulate_Click);
 			// 
 			// tsmiDataAnalysis
 			// 
@@ -1522,7 +1522,7 @@ namespace BelneTia
 			this.cbDeleteRow.ShortcutKeys = System.Windows.Forms.Keys.Delete;
 			this.cbDeleteRow.Size = new System.Drawing.Size(177, 22);
 			this.cbDeleteRow.Text = "Delete Row";
-			this.cbDeleteRow.Click += new System.EventHandler(this.cdDeleteRow_Click);
+			this.cbDeleteRow.Click += new System.EventHandler(this.cbDeleteRow_Click);
 			// 
 			// toolStripMenuItem1
 			// 
@@ -1683,7 +1683,7 @@ namespace BelneTia
 			this.cbAutoPopulate.Name = "cbAutoPopulate";
 			this.cbAutoPopulate.Size = new System.Drawing.Size(177, 22);
 			this.cbAutoPopulate.Text = "Auto Populate";
-			this.cbAutoPopulate.Click += new System.EventHandler(this.cbAutoNumber_Click);
+			this.cbAutoPopulate.Click += new System.EventHandler(this.cbAutoPopulate_Click);
 			// 
 			// cbDeduplication
 			// 

@@ -68,12 +68,12 @@ namespace BelneTia
 			RunModifyStructure();
 		}
 
-		private void tsbAutoNumber_Click(object sender, EventArgs e)
+		private void tsbAutoPopulate_Click(object sender, EventArgs e)
 		{
 			RunAutoPopulate();
 		}
 
-		private void cbAutoNumber_Click(object sender, EventArgs e)
+		private void cbAutoPopulate_Click(object sender, EventArgs e)
 		{
 			RunAutoPopulate();
 		}

@@ -404,7 +404,7 @@ namespace BelneTia
 			DeleteRow();
 		}
 
-		private void cdDeleteRow_Click(object sender, EventArgs e)
+		private void cbDeleteRow_Click(object sender, EventArgs e)
 		{
 			DeleteRow();
 		}

@@ -676,12 +676,12 @@ namespace BelneTia
 				dataGridCSV.Columns[0].Visible = show;
 		}
 
-		private void tsmiShowWarnings_Click(object sender, EventArgs e)
+		private void tsmiShowDetailTabs_Click(object sender, EventArgs e)
 		{
 			ShowDetailTabs(true);
 		}
 
-		private void tsmiHideWarnings_Click(object sender, EventArgs e)
+		private void tsmiHideDetailTabs_Click(object sender, EventArgs e)
 		{
 			ShowDetailTabs(false);
 		}

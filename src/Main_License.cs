@@ -7,7 +7,7 @@ using BelneTia.Properties;
 namespace BelneTia
 {
 	/// <summary>
-	/// Licence, trial, update and help (section G).
+	/// Licence, trial, update and help.
 	/// </summary>
 	public partial class Main : Form
 	{

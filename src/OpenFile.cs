@@ -358,7 +358,7 @@ namespace BelneTia {
 
                 int thisRowCount = 0;
                 int thisRow = 0;
-                int rows = 0;
+                int longestLine = 0;
 
                 List<string> sampleData = new List<string>();
 
@@ -380,10 +380,9 @@ namespace BelneTia {
                             dataCollected = true;
                         }
 
-                        // Despite its name, rows holds the longest line length, and that sets the
-                        // number of grid columns.
-                        if (thisRowData.Length > rows) {
-                            rows = thisRowData.Length;
+                        // The longest line length sets the number of grid columns.
+                        if (thisRowData.Length > longestLine) {
+                            longestLine = thisRowData.Length;
                             if (!dataCollected) sampleData.Add(thisRowData);
                         }
 
@@ -395,7 +394,7 @@ namespace BelneTia {
 
                 if (sampleData.Count > 0) {
                     // add columns
-                    for (thisRow = 0; thisRow < rows; thisRow++) {
+                    for (int col = 0; col < longestLine; col++) {
                         // create format and add column
                         DataGridViewTextBoxColumn thisColumn = new DataGridViewTextBoxColumn();
                         thisColumn.HeaderText = "";
@@ -417,7 +416,7 @@ namespace BelneTia {
                     // add header row showing column numbers
                     fixedWidthGrid.Rows[0].Frozen = true;
 
-                    for (int t = 0; t < rows; t++) {
+                    for (int t = 0; t < longestLine; t++) {
                         // The numbers are 1-based for the user, so column index 0 shows "1". The
                         // stored positions stay 0-based.
                         fixedWidthGrid.Rows[0].Cells[t].Value = (t + 1).ToString();

@@ -437,18 +437,18 @@ namespace BelneTia
                             // "x12:1/500" pads to 12 with range 1 to 500. With no colon the whole
                             // text is the range, and a colon in the first two places sets no
                             // padding.
-                            int commaPos = thisLIne.IndexOf(':');
-                            if (commaPos > 1)
+                            int colonPos = thisLIne.IndexOf(':');
+                            if (colonPos > 1)
                             {
-                                col.PadNumber = int.Parse(thisLIne.Substring(1, commaPos - 1));
+                                col.PadNumber = int.Parse(thisLIne.Substring(1, colonPos - 1));
                             }
 
                             // A range without '/' or with non-numeric parts throws, which the
                             // outer catch reports as a parse error.
-                            string[] mins = thisLIne.Substring(commaPos + 1).Split('/');
+                            string[] bounds = thisLIne.Substring(colonPos + 1).Split('/');
                             col.IsNumericRange = true;
-                            col.LowerValue = double.Parse(mins[0]);
-                            col.UpperValue = double.Parse(mins[1]);
+                            col.LowerValue = double.Parse(bounds[0]);
+                            col.UpperValue = double.Parse(bounds[1]);
                         }
 
                         else if (lookups != null)

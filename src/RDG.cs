@@ -385,16 +385,16 @@ namespace BelneTia
                 lookups = null;
                 while (!reader.EndOfStream)
                 {
-                    string thisLIne = reader.ReadLine().Trim();
-                    if (thisLIne.Length > 0)
+                    string thisLine = reader.ReadLine().Trim();
+                    if (thisLine.Length > 0)
                     {
-                        if (thisLIne.StartsWith("["))
+                        if (thisLine.StartsWith("["))
                         {
                             //starting a new column
                             lookups = null;
                             col = new RDGColumn();
 
-                            col.ColumnName = thisLIne.TrimStart('[').TrimEnd(']');
+                            col.ColumnName = thisLine.TrimStart('[').TrimEnd(']');
 
                             // "[Name:Parent]" splits into the column name and the parent column
                             // whose current value selects this column's lookup list.
@@ -409,9 +409,9 @@ namespace BelneTia
                             // A repeated column name throws here and is reported as a parse error.
                             hashColumns.Add(col.ColumnName, col);
                         }
-                        else if (thisLIne.StartsWith("<"))
+                        else if (thisLine.StartsWith("<"))
                         {
-                            string lkupstr = thisLIne.TrimStart('<').TrimEnd('>');
+                            string lkupstr = thisLine.TrimStart('<').TrimEnd('>');
                             // Each following value line is added to the list of every value named
                             // here, until the next "<" or "[" line. Keys are matched against the
                             // parent column's generated value.
@@ -427,25 +427,25 @@ namespace BelneTia
                             }
                         }
 
-                        else if (thisLIne.StartsWith("{"))
+                        else if (thisLine.StartsWith("{"))
                         {
                             //numeric range or pad syntax
-                            thisLIne = thisLIne.TrimStart('{');
-                            thisLIne = thisLIne.TrimEnd('}');
+                            thisLine = thisLine.TrimStart('{');
+                            thisLine = thisLine.TrimEnd('}');
 
                             // The pad width is read from the second character up to the colon:
                             // "x12:1/500" pads to 12 with range 1 to 500. With no colon the whole
                             // text is the range, and a colon in the first two places sets no
                             // padding.
-                            int colonPos = thisLIne.IndexOf(':');
+                            int colonPos = thisLine.IndexOf(':');
                             if (colonPos > 1)
                             {
-                                col.PadNumber = int.Parse(thisLIne.Substring(1, colonPos - 1));
+                                col.PadNumber = int.Parse(thisLine.Substring(1, colonPos - 1));
                             }
 
                             // A range without '/' or with non-numeric parts throws, which the
                             // outer catch reports as a parse error.
-                            string[] bounds = thisLIne.Substring(colonPos + 1).Split('/');
+                            string[] bounds = thisLine.Substring(colonPos + 1).Split('/');
                             col.IsNumericRange = true;
                             col.LowerValue = double.Parse(bounds[0]);
                             col.UpperValue = double.Parse(bounds[1]);
@@ -456,13 +456,13 @@ namespace BelneTia
                             //adding items to a lookup section
                             foreach (string lkp in lookups)
                             {
-                                ((List<string>)col.Lookups[lkp]).Add(thisLIne);
+                                ((List<string>)col.Lookups[lkp]).Add(thisLine);
                             }
                         }
                         else
                         {
                             //adding item to a straight list
-                            col.Items.Add(thisLIne);
+                            col.Items.Add(thisLine);
                         }
                     }
                 }

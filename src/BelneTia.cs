@@ -84,14 +84,10 @@ namespace BelneTia.Core
 		{
 			base.OnPrintPage(e);
 			Graphics g = e.Graphics;
-			RectangleF vm = e.MarginBounds;
-			float vmLeft = (float)vm.Left;
-			vm = e.MarginBounds;
-			float vmTop = (float)vm.Top;
-			vm = e.MarginBounds;
-			float vmRight = (float)vm.Right;
-			vm = e.MarginBounds;
-			float vmBottom = (float)vm.Bottom;
+			float vmLeft = e.MarginBounds.Left;
+			float vmTop = e.MarginBounds.Top;
+			float vmRight = e.MarginBounds.Right;
+			float vmBottom = e.MarginBounds.Bottom;
 			// A page's first column is drawn even when wider than the page, cut off past the right
 			// margin's line.
 			g.SetClip(new RectangleF(e.PageBounds.Left, e.PageBounds.Top, vmRight + 1f - e.PageBounds.Left, e.PageBounds.Height));
@@ -114,27 +110,23 @@ namespace BelneTia.Core
 			for (int c = this._startColIndex; c < this._currColumns.Count; c++)
 			{
 				float width = g.MeasureString(this._currColumns[c].LongestString, this._printHeaderFont).Width;
-				bool flag = c > this._startColIndex && left + width > vmRight;
-				if (flag)
+				if (c > this._startColIndex && left + width > vmRight)
 				{
 					break;
 				}
 				g.DrawString(this._currColumns[c].ColumnName, this._printHeaderFont, Brushes.Black, left, vmTop + (float)currLine * fontHeight);
 				left += width;
-				bool drawLines = this._drawLines;
-				if (drawLines)
+				if (this._drawLines)
 				{
 					g.DrawLine(Pens.DarkGray, left, vmTop, left, vmBottom);
 				}
 			}
-			bool drawLines2 = this._drawLines;
-			if (drawLines2)
+			if (this._drawLines)
 			{
 				g.DrawLine(Pens.DarkGray, vmRight, vmTop, vmRight, vmBottom);
 			}
 			currLine++;
-			bool drawLines3 = this._drawLines;
-			if (drawLines3)
+			if (this._drawLines)
 			{
 				g.DrawLine(Pens.DarkGray, vmLeft, vmTop + (float)currLine * fontHeight, vmRight, vmTop + (float)currLine * fontHeight);
 			}
@@ -147,27 +139,24 @@ namespace BelneTia.Core
 				left = vmLeft;
 				for (int j = this._startColIndex; j < this._currColumns.Count; j++)
 				{
-					float width2 = g.MeasureString(this._currColumns[j].LongestString, this._printHeaderFont).Width;
-					bool flag2 = j > this._startColIndex && left + width2 > vmRight;
-					if (flag2)
+					float width = g.MeasureString(this._currColumns[j].LongestString, this._printHeaderFont).Width;
+					if (j > this._startColIndex && left + width > vmRight)
 					{
 						nextColIndex = j;
 						notCompleted = true;
 						break;
 					}
 					g.DrawString(this._FTReader.UEdits.GetEdit(this._currRowIndex, j + 2) ?? this._FTReader.CurrRow.Columns[j].CellValue, this._printFont, Brushes.Black, left, vmTop + (float)currLine * fontHeight);
-					left += width2;
+					left += width;
 				}
 				currLine++;
 				this._currRowIndex++;
 			}
-			bool drawLines4 = this._drawLines;
-			if (drawLines4)
+			if (this._drawLines)
 			{
 				g.DrawLine(Pens.DarkGray, vmLeft, vmBottom, vmRight, vmBottom);
 			}
-			bool flag3 = notCompleted;
-			if (flag3)
+			if (notCompleted)
 			{
 				this._startColIndex = nextColIndex;
 				this._resetRowIndex = tempRowIndex;
@@ -176,8 +165,7 @@ namespace BelneTia.Core
 			else
 			{
 				this._startColIndex = 0;
-				bool flag4 = this._currRowIndex < this._FTReader.RowCount - this._FTReader.UEdits.DeletedRows.Count;
-				if (flag4)
+				if (this._currRowIndex < this._FTReader.RowCount - this._FTReader.UEdits.DeletedRows.Count)
 				{
 					e.HasMorePages = true;
 				}

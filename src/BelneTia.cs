@@ -57,8 +57,7 @@ namespace BelneTia.Core
 			this._currRowIndex = 0;
 			this._startColIndex = 0;
 			this._resetRowIndex = -1;
-			string[] fonts = this._fonts;
-			foreach (string family in fonts)
+			foreach (string family in this._fonts)
 			{
 				try
 				{

@@ -61,8 +61,8 @@ namespace BelneTia.Core
 			{
 				try
 				{
-					this._printFont = new Font(family, (float)this._fontSize, FontStyle.Regular);
-					this._printHeaderFont = new Font(family, (float)this._fontSize, FontStyle.Bold);
+					this._printFont = new Font(family, this._fontSize, FontStyle.Regular);
+					this._printHeaderFont = new Font(family, this._fontSize, FontStyle.Bold);
 				}
 				catch
 				{
@@ -91,7 +91,7 @@ namespace BelneTia.Core
 			// margin's line.
 			g.SetClip(new RectangleF(e.PageBounds.Left, e.PageBounds.Top, vmRight + 1f - e.PageBounds.Left, e.PageBounds.Height));
 			float fontHeight = this._printFont.GetHeight(g);
-			float rowSpaceForConst = (float)e.MarginBounds.Height / fontHeight - 1f;
+			float linesPerPage = e.MarginBounds.Height / fontHeight - 1f;
 			int currLine = 0;
 			int tempRowIndex = this._currRowIndex;
 			if (this._resetRowIndex > -1)
@@ -113,7 +113,7 @@ namespace BelneTia.Core
 				{
 					break;
 				}
-				g.DrawString(this._currColumns[c].ColumnName, this._printHeaderFont, Brushes.Black, left, vmTop + (float)currLine * fontHeight);
+				g.DrawString(this._currColumns[c].ColumnName, this._printHeaderFont, Brushes.Black, left, vmTop + currLine * fontHeight);
 				left += width;
 				if (this._drawLines)
 				{
@@ -127,12 +127,12 @@ namespace BelneTia.Core
 			currLine++;
 			if (this._drawLines)
 			{
-				g.DrawLine(Pens.DarkGray, vmLeft, vmTop + (float)currLine * fontHeight, vmRight, vmTop + (float)currLine * fontHeight);
+				g.DrawLine(Pens.DarkGray, vmLeft, vmTop + currLine * fontHeight, vmRight, vmTop + currLine * fontHeight);
 			}
 			currLine++;
 			bool notCompleted = false;
 			int nextColIndex = -1;
-			while ((float)currLine < rowSpaceForConst && this._currRowIndex < this._FTReader.RowCount - this._FTReader.UEdits.DeletedRows.Count)
+			while (currLine < linesPerPage && this._currRowIndex < this._FTReader.RowCount - this._FTReader.UEdits.DeletedRows.Count)
 			{
 				this._FTReader.GotoRow(this._currRowIndex);
 				left = vmLeft;
@@ -145,7 +145,7 @@ namespace BelneTia.Core
 						notCompleted = true;
 						break;
 					}
-					g.DrawString(this._FTReader.UEdits.GetEdit(this._currRowIndex, j + 2) ?? this._FTReader.CurrRow.Columns[j].CellValue, this._printFont, Brushes.Black, left, vmTop + (float)currLine * fontHeight);
+					g.DrawString(this._FTReader.UEdits.GetEdit(this._currRowIndex, j + 2) ?? this._FTReader.CurrRow.Columns[j].CellValue, this._printFont, Brushes.Black, left, vmTop + currLine * fontHeight);
 					left += width;
 				}
 				currLine++;

@@ -107,7 +107,7 @@ namespace BelneTia.Core
                 string type = action.Attributes["type"].InnerText;
                 abortOperations = false;
 
-                // If an error occurs when processing an action then we abondon rest of processing and rollback
+                // If an error occurs when processing an action then we abandon rest of processing and rollback
                 switch (type.ToUpper())
                 {
                     // Download file and add to rollback queue
@@ -116,7 +116,7 @@ namespace BelneTia.Core
                         try
                         {
                             string tempFile = Path.GetTempFileName();
-                            int exepctedSize = int.Parse(action.Attributes["size"].InnerText);
+                            int expectedSize = int.Parse(action.Attributes["size"].InnerText);
                             string source = action.Attributes["source"].InnerText;
                             string dest = action.Attributes["dest"].InnerText;
 
@@ -127,7 +127,7 @@ namespace BelneTia.Core
                                 break;
                             }
 
-                            bool newFileVersion = false;
+                            bool installedFileIsCurrent = false;
                             if (action.Attributes["version"] != null && File.Exists(_rootPath + dest))
                             {
                                 // Check to see if current version is less than downloaded version
@@ -135,13 +135,13 @@ namespace BelneTia.Core
                                 FileVersionInfo currentVersionFile = FileVersionInfo.GetVersionInfo(_rootPath + dest);
                                 Version currVer = new Version(currentVersionFile.FileMajorPart, currentVersionFile.FileMinorPart, currentVersionFile.FileBuildPart);
                                 if (downloadVersion <= currVer)
-                                    newFileVersion = true;
+                                    installedFileIsCurrent = true;
                             }
 
-                            if (!newFileVersion)
+                            if (!installedFileIsCurrent)
                             {
                                 // download file from internet
-                                DownloadFailReasons status = DownloadFile(_sourceURL + source, tempFile, exepctedSize);
+                                DownloadFailReasons status = DownloadFile(_sourceURL + source, tempFile, expectedSize);
 
                                 if (status == DownloadFailReasons.DownloadSuccessful)
                                 {

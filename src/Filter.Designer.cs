@@ -297,7 +297,6 @@ namespace BelneTia
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Filter";
             this.Load += new System.EventHandler(this.Filter_Load);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Filter_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.rulesGrid)).EndInit();
             this.panel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.txtRowLimit.Properties)).EndInit();

@@ -13,16 +13,12 @@ namespace BelneTia
         /// the first entry. Names are matched exactly when a saved filter is loaded.
         /// </summary>
         public List<string> columnList;
-        /// <summary>
-        /// No longer set (it would cancel one close): the Filter button does not close the dialog
-        /// through its DialogResult, as Mono closes a dialog before the button's Click runs; it sets
-        /// OK itself once every regular expression is valid, so an invalid one leaves it open.
-        /// </summary>
-        bool _stopClose = false;
 
         public Filter()
         {
             InitializeComponent();
+            // Mono would close the dialog before the Click runs; bFilter_Click sets OK itself once
+            // every regular expression is valid, so an invalid one leaves the dialog open.
             bFilter.DialogResult = DialogResult.None;
         }
 
@@ -366,16 +362,6 @@ namespace BelneTia
                     File.Delete(TempFilterFileName);
             }
             DialogResult = DialogResult.OK;
-        }
-
-        private void Filter_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            if (_stopClose == true)
-            {
-                e.Cancel = true;
-            }
-            // Cleared every time, so a later Cancel or a corrected Filter click closes normally.
-            _stopClose = false;
         }
 
     }

@@ -166,9 +166,6 @@ namespace DevExpress.XtraTab
 
     public class TabPageChangedEventArgs : EventArgs
     {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
-        public XtraTabPage PrevPage { get; private set; }
-        public XtraTabPage Page { get; private set; }
     }
 
     public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
@@ -186,8 +183,6 @@ namespace DevExpress.XtraTab
 
     public class XtraTabControl : TabControl, ISupportInitialize
     {
-        private XtraTabPage _previous;
-
         public event TabPageChangedEventHandler SelectedPageChanged;
 
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
@@ -218,9 +213,7 @@ namespace DevExpress.XtraTab
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
-            XtraTabPage page = SelectedTabPage;
-            if (SelectedPageChanged != null) SelectedPageChanged(this, new TabPageChangedEventArgs(_previous, page));
-            _previous = page;
+            if (SelectedPageChanged != null) SelectedPageChanged(this, new TabPageChangedEventArgs());
         }
     }
 }

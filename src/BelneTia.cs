@@ -46,9 +46,6 @@ namespace BelneTia.Core
 			this._FTReader = ftReader;
 			this._currColumns = currColumns;
 			this._FTReader.GotoRow(0);
-			this._currRowIndex = 0;
-			this._startColIndex = 0;
-			this._resetRowIndex = -1;
 		}
 
 		protected override void OnBeginPrint(PrintEventArgs e)
@@ -132,7 +129,7 @@ namespace BelneTia.Core
 			currLine++;
 			bool notCompleted = false;
 			int nextColIndex = -1;
-			while (currLine < linesPerPage && this._currRowIndex < this._FTReader.RowCount - this._FTReader.UEdits.DeletedRows.Count)
+			while (currLine < linesPerPage && this._currRowIndex < this._FTReader.VisibleRowCount)
 			{
 				this._FTReader.GotoRow(this._currRowIndex);
 				left = vmLeft;
@@ -164,7 +161,7 @@ namespace BelneTia.Core
 			else
 			{
 				this._startColIndex = 0;
-				if (this._currRowIndex < this._FTReader.RowCount - this._FTReader.UEdits.DeletedRows.Count)
+				if (this._currRowIndex < this._FTReader.VisibleRowCount)
 				{
 					e.HasMorePages = true;
 				}

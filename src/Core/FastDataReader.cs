@@ -189,27 +189,8 @@ namespace BelneTia.Core
                 logWriter = new BinaryWriter(new FileStream(_fileName, FileMode.Append, FileAccess.Write, FileShare.None), Encoding.GetEncoding(Settings.Default.TextCodePage));
 
                 // increment row cache
-                // ----------------------
-                // has the row cache list has been filled
-                int currentPageID = _diskBasedRowCount / 1024;
-                ProcessorRowPositionPage rowPositionPage;
+                RowPositionCache.AddRow(logWriter.BaseStream.Position);
 
-                if (currentPageID == RowPositionCache.Pages.Count)
-                {
-                    rowPositionPage = new ProcessorRowPositionPage();
-                    rowPositionPage.PageOffset = logWriter.BaseStream.Position;
-                    RowPositionCache.Pages.Add(rowPositionPage);
-                }
-                else
-                {
-                    rowPositionPage = RowPositionCache.Pages[currentPageID];
-                    rowPositionPage.RowOffsets.Add((int)(logWriter.BaseStream.Position - rowPositionPage.PageOffset));
-                }
-
-                RowPositionCache.RowCount++;
-
-                // ----------------------
-                
                 // write data to file
                 for (int col = 0; col < _columnCount; col++)
                 {
@@ -346,6 +327,14 @@ namespace BelneTia.Core
             get
             {
                 return this._diskBasedRowCount;
+            }
+        }
+
+        public int VisibleRowCount // The rows left once deleted ones are taken out
+        {
+            get
+            {
+                return this._diskBasedRowCount - this.UEdits.DeletedRows.Count;
             }
         }
 

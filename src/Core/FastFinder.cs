@@ -120,7 +120,6 @@ namespace BelneTia.Core
             if (mode != FastFinderMode.SimpleFind)
             {
                 direction = FastFinderDirection.DownFromTop;
-                this.CurrRow = 0;
             }
 
             switch (direction)

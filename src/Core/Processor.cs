@@ -177,7 +177,7 @@ namespace BelneTia.Core
 
         protected int SourceRowCount
         {
-            get { return Source.RowCount - Source.UEdits.DeletedRows.Count; }
+            get { return Source.VisibleRowCount; }
         }
 
         /// <summary>
@@ -194,7 +194,7 @@ namespace BelneTia.Core
                 values.Add(edit ?? (col < cached.Columns.Count ? cached.Columns[col].CellValue : string.Empty));
             }
 
-            warnings = cached.IgnoreWarnings ? new List<TextDataRowWarning>() : new List<TextDataRowWarning>(cached.Warnings);
+            warnings = cached.IgnoreWarnings ? new List<TextDataRowWarning>() : cached.Warnings;
             return values;
         }
 
@@ -221,7 +221,6 @@ namespace BelneTia.Core
             {
                 // The first pass finds the widest row so every field gets a column of its own.
                 int widest = 0;
-                bool first = true;
                 using (StreamReader reader = new StreamReader(SourceFile, encoding, true))
                 {
                     SourceRecord record;
@@ -232,9 +231,6 @@ namespace BelneTia.Core
                             return;
                         if (SkipRecord(record, ref skipped))
                             continue;
-                        if (first && HeaderRow)
-                            headerCount = record.Values.Count;
-                        first = false;
                         widest = Math.Max(widest, record.Values.Count);
                     }
                 }
@@ -245,7 +241,6 @@ namespace BelneTia.Core
             {
                 SourceRecord record;
                 int skipped = 0;
-                int rows = 0;
                 bool first = true;
 
                 while ((record = ReadRecord(reader)) != null)
@@ -271,12 +266,11 @@ namespace BelneTia.Core
                             continue;
                     }
 
-                    if (RowLimit > -1 && rows >= RowLimit)
+                    if (RowLimit > -1 && RowPositions.RowCount >= RowLimit)
                         break;
 
                     CheckColumnCount(record, headerCount);
                     WriteRow(record.Values, record.Qualified, record.Warnings);
-                    rows++;
                 }
 
                 if (first)
@@ -520,7 +514,7 @@ namespace BelneTia.Core
             using (StreamReader reader = new StreamReader(SourceFile, Encoding.GetEncoding(CodePage), true))
             {
                 string line;
-                int skipped = 0, rows = 0;
+                int skipped = 0;
                 while ((line = reader.ReadLine()) != null)
                 {
                     if (!Progress("Loading and checking", reader.BaseStream.Position, length))
@@ -530,7 +524,7 @@ namespace BelneTia.Core
                     record.Raw = line;
                     if (SkipRecord(record, ref skipped))
                         continue;
-                    if (RowLimit > -1 && rows >= RowLimit)
+                    if (RowLimit > -1 && RowPositions.RowCount >= RowLimit)
                         break;
 
                     for (int i = 0; i < starts.Count; i++)
@@ -541,7 +535,6 @@ namespace BelneTia.Core
                     }
 
                     WriteRow(record.Values, null, null);
-                    rows++;
                 }
             }
         }

@@ -117,6 +117,7 @@ namespace BelneTia.Core
         private string CSVLine(List<string> values)
         {
             char q = SaveOptions.Qualifier;
+            char[] special = new char[] { SaveOptions.Delimiter, q, '\r', '\n' };
             StringBuilder line = new StringBuilder();
             for (int col = 0; col < values.Count; col++)
             {
@@ -124,7 +125,7 @@ namespace BelneTia.Core
                     line.Append(SaveOptions.Delimiter);
 
                 string value = values[col];
-                if (q != '\0' && (SaveOptions.ForceQualifiers || value.IndexOfAny(new char[] { SaveOptions.Delimiter, q, '\r', '\n' }) > -1))
+                if (q != '\0' && (SaveOptions.ForceQualifiers || value.IndexOfAny(special) > -1))
                     line.Append(q).Append(value.Replace(q.ToString(), new string(q, 2))).Append(q);
                 else
                     line.Append(value);

@@ -68,8 +68,12 @@ namespace BelneTia.Core
                 case ProcessorActionTypes.Dedupe:
                     RunDedupe();
                     return true;
-                case ProcessorActionTypes.DataAnalysis: return DataAnalysis();
-                case ProcessorActionTypes.TextMining: return TextMining();
+                case ProcessorActionTypes.DataAnalysis:
+                    DataAnalysis();
+                    return true;
+                case ProcessorActionTypes.TextMining:
+                    TextMining();
+                    return true;
                 default:
                     return false;
             }

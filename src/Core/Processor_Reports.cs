@@ -20,7 +20,7 @@ namespace BelneTia.Core
         /// Data Analysis: each column's type, empties, lengths, extremes and distinct values, as
         /// an HTML table.
         /// </summary>
-        private bool DataAnalysis()
+        private void DataAnalysis()
         {
             Settings settings = Settings.Default;
             CultureInfo culture = new CultureInfo(settings.CultureLCID);
@@ -33,7 +33,7 @@ namespace BelneTia.Core
             for (int row = first; row < count; row++)
             {
                 if (!Progress("Analysing", row, count))
-                    return true;
+                    return;
                 List<TextDataRowWarning> warnings;
                 List<string> values = SourceRow(row, out warnings);
                 for (int col = 0; col < stats.Count; col++)
@@ -55,21 +55,20 @@ namespace BelneTia.Core
             }
 
             WriteReport("Data Analysis", Math.Max(0, count - first) + " rows analysed.", html.ToString());
-            return true;
         }
 
         /// <summary>
         /// Text Mining: the words of ReportColumn with how often each occurs, most frequent first.
         /// Words are runs of letters and digits, counted regardless of case.
         /// </summary>
-        private bool TextMining()
+        private void TextMining()
         {
             Dictionary<string, int> words = new Dictionary<string, int>();
             int count = SourceRowCount, total = 0;
             for (int row = 0; row < count; row++)
             {
                 if (!Progress("Mining text", row, count))
-                    return true;
+                    return;
                 List<TextDataRowWarning> warnings;
                 foreach (Match match in Regex.Matches(SourceRow(row, out warnings)[ReportColumn], @"\w+"))
                 {
@@ -92,7 +91,6 @@ namespace BelneTia.Core
                 html.Append("<tr>").Append(Cell(word.Key)).Append(Cell(word.Value.ToString())).Append("</tr>\n");
 
             WriteReport("Text Mining: " + SourceColumns[ReportColumn].ColumnName, total + " words, " + words.Count + " different.", html.ToString());
-            return true;
         }
 
         private static string Cell(string text)

@@ -131,6 +131,9 @@ namespace BelneTia.Core
             if (value == null)
                 return false;
 
+            if ((FastFinderStyle)style == FastFinderStyle.RegEx)
+                return Regex.IsMatch(value, criteria, matchCase ? RegexOptions.None : RegexOptions.IgnoreCase);
+
             string compare = matchCase ? value : value.ToUpper();
 
             switch ((FastFinderStyle)style)
@@ -139,8 +142,6 @@ namespace BelneTia.Core
                     return compare == criteria;
                 case FastFinderStyle.WholeWord:
                     return Regex.IsMatch(compare, WholeWordPattern(criteria));
-                case FastFinderStyle.RegEx:
-                    return Regex.IsMatch(value, criteria, matchCase ? RegexOptions.None : RegexOptions.IgnoreCase);
                 default:
                     return compare.Contains(criteria);
             }

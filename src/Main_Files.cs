@@ -65,7 +65,7 @@ namespace BelneTia
 			int tab = dialog.tabs.SelectedTabPageIndex;
 			ComboBox encoding = tab == 0 ? dialog.cmbEncoding : dialog.cmbFixedEncoding;
 			ComboBox lineBreak = tab == 0 ? dialog.cmbLinebreak : dialog.cmbFixedLineBreak;
-			options.CodePage = encoding.SelectedItem != null ? ((CodePageRepository)encoding.SelectedItem).encoding.CodePage : settings.TextCodePage;
+			options.CodePage = Utils.SelectedCodePage(encoding);
 			// The combos list Windows, Mac and Unix breaks: the enum's order after None.
 			options.LineBreak = (TextDataFormattedLineBreakTypes)(Math.Max(0, lineBreak.SelectedIndex) + 1);
 
@@ -135,7 +135,6 @@ namespace BelneTia
 		/// </summary>
 		private void SaveCompleted(Processor job)
 		{
-			job.Source.Close();
 			_saveOptions = job.SaveOptions;
 			if (job.SavedFiles.Count > 0)
 				_lastSavedFile = job.SavedFiles[0];
@@ -159,11 +158,7 @@ namespace BelneTia
 				if (dialog.ShowDialog(this) != DialogResult.OK)
 					return;
 
-				// The row files are read and written in TextCodePage; the chosen encoding only
-				// reads the appended file.
-				int codePage = Settings.Default.TextCodePage;
 				Processor append = JobFromOpenDialog(dialog);
-				Settings.Default.TextCodePage = codePage;
 				if (!File.Exists(append.SourceFile))
 				{
 					Utils.MyMessageBox("Unable to find file:\n\n" + append.SourceFile, this, MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -29,10 +29,13 @@ namespace BelneTia
 		private bool _dirty;
 		private Processor _job;
 		private List<string> _tempFiles = new List<string>();
+		// ImageList.Images hands out a new copy at each read, so the grid reads its icons from here.
+		private Image[] _warningIcons;
 
 		public Main()
 		{
 			InitializeComponent();
+			_warningIcons = new Image[] { gridIcons.Images[0], gridIcons.Images[1], gridIcons.Images[2] };
 			tsmiClearWarning.Click += tsbClearWarning_Click;
 			FillSplitMarkers();
 		}
@@ -173,6 +176,9 @@ namespace BelneTia
 					return;
 
 				Processor job = JobFromOpenDialog(dialog);
+				// The row files are read and written in TextCodePage, so the loaded file's encoding
+				// becomes it; an append only reads its file in the chosen encoding.
+				Settings.Default.TextCodePage = job.CodePage;
 				if (!File.Exists(job.SourceFile))
 				{
 					Utils.MyMessageBox("Unable to find file:\n\n" + job.SourceFile, this, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -194,9 +200,7 @@ namespace BelneTia
 
 			job.RowLimit = limits && dialog.chkRowLimit.Checked ? ParseCount(dialog.txtRowLimit.Text) : -1;
 			job.SkipRows = limits && dialog.chkSkipRows.Checked ? ParseCount(dialog.txtSkipCount.Text) : -1;
-			if (limits && dialog.cmbEncoding.SelectedItem != null)
-				settings.TextCodePage = ((CodePageRepository)dialog.cmbEncoding.SelectedItem).encoding.CodePage;
-			job.CodePage = settings.TextCodePage;
+			job.CodePage = limits ? Utils.SelectedCodePage(dialog.cmbEncoding) : settings.TextCodePage;
 
 			settings.LastOpenTab = dialog.tabs.SelectedTabPageIndex;
 			settings.OpenRowLimit = job.RowLimit;
@@ -423,7 +427,7 @@ namespace BelneTia
 			if (e.Error != null)
 				job.LastErrorMessage = e.Error.Message;
 
-			if (job.Source != null && job.ActionType != ProcessorActionTypes.LoadAndCheck && (job.Cancelled || e.Error != null || !(bool)e.Result))
+			if (job.Source != null)
 				job.Source.Close();
 
 			if (job.Cancelled)
@@ -476,7 +480,6 @@ namespace BelneTia
 		/// </summary>
 		private void JobCompleted(Processor job)
 		{
-			job.Source.Close();
 			AddHistory(job.Description);
 			ShowData(job, string.Empty);
 			_dirty = true;
@@ -569,7 +572,7 @@ namespace BelneTia
 
 		private int VisibleRowCount()
 		{
-			return _reader == null ? 0 : _reader.RowCount - _reader.UEdits.DeletedRows.Count;
+			return _reader == null ? 0 : _reader.VisibleRowCount;
 		}
 
 		private void dataGridCSV_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
@@ -583,9 +586,11 @@ namespace BelneTia
 				return;
 			}
 
-			_reader.GotoRow(e.RowIndex);
 			if (e.ColumnIndex == 1)
-				e.Value = gridIcons.Images[WarningIconIndex(_reader.CurrRow)];
+			{
+				_reader.GotoRow(e.RowIndex);
+				e.Value = _warningIcons[WarningIconIndex(_reader.CurrRow)];
+			}
 			else
 				e.Value = CellValue(e.RowIndex, e.ColumnIndex);
 		}

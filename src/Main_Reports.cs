@@ -53,7 +53,6 @@ namespace BelneTia
 		/// </summary>
 		private void ReportCompleted(Processor job)
 		{
-			job.Source.Close();
 			OpenWith(job.ReportFile);
 		}
 

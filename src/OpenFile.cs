@@ -133,7 +133,7 @@ namespace BelneTia {
 
                 // The line-break index is cast straight to TextDataLineBreakTypes. The item order
                 // in cmbLinebreak must therefore match that enum.
-                if (Scanner.Run(txtFilename.Text, cmbEncoding.SelectedItem != null ? ((BelneTia.Core.CodePageRepository)cmbEncoding.SelectedItem).encoding.CodePage : Properties.Settings.Default.TextCodePage, (TextDataLineBreakTypes)cmbLinebreak.SelectedIndex))
+                if (Scanner.Run(txtFilename.Text, Utils.SelectedCodePage(cmbEncoding), (TextDataLineBreakTypes)cmbLinebreak.SelectedIndex))
                     cmbDelimiter.Text = Utils.Char2Text(Scanner.BestDelimiter).Replace("&&", "&");
                 else
                     cmbDelimiter.Text = Utils.Char2Text(',');

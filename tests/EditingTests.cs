@@ -276,7 +276,6 @@ namespace BelneTia.Tests
                 job.SourceFile = WriteFile(name + ".csv", "X,Y\r\n" + name + ",r\r\n");
                 job.Run(null);
                 job.Description = name;
-                job.Source = new FastDataReaderWriter();
                 Call(main, "JobCompleted", job);
             }
             Assert.Equal("Tidy,r", Row(main, 0));

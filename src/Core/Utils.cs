@@ -79,6 +79,14 @@ namespace BelneTia.Core
         }
 
         /// <summary>
+        /// The code page chosen in a list filled from GetCodepageList, else the TextCodePage setting.
+        /// </summary>
+        public static int SelectedCodePage(ComboBox list)
+        {
+            return list.SelectedItem != null ? ((CodePageRepository)list.SelectedItem).encoding.CodePage : BelneTia.Properties.Settings.Default.TextCodePage;
+        }
+
+        /// <summary>
         /// Makes a valid XML element name: characters other than letters, digits, '_', '-' and '.'
         /// become '_', and a name that does not start with a letter or '_' gets a leading '_'.
         /// </summary>

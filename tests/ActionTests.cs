@@ -21,14 +21,6 @@ namespace BelneTia.Tests
         const string People = "Name,City,Age\r\nAnn, leeds ,10\r\nBob,york,9\r\nCid,leeds,30\r\nAnn, leeds ,10\r\n";
         const string Values = "K,V\r\n1,abc\r\n2,10\r\n3,9\r\n4,\r\n5,xAB\r\n";
 
-        static Main Open()
-        {
-            Reset();
-            Main main = StartMain();
-            OpenCsv(main, WriteFile("p.csv", People));
-            return main;
-        }
-
         static string Column(Main main, int col)
         {
             return string.Join(",", Enumerable.Range(0, Grid(main).RowCount).Select(row => Cell(main, row, col)));
@@ -37,8 +29,8 @@ namespace BelneTia.Tests
         [Fact]
         public void FilterKeepsPassingRowsWithEditsAndReopensWithLastRules()
         {
-            Main main = Open();
-            Field<FastDataReaderWriter>(main, "_reader").UEdits.MakeEdit(1, 4, "40");
+            Main main = Open(People);
+            Reader(main).UEdits.MakeEdit(1, 4, "40");
             ClickWithDialog<Filter>(main, "tsbFilter", delegate(Filter dialog)
             {
                 dialog.AddRow();
@@ -64,7 +56,7 @@ namespace BelneTia.Tests
         [Fact]
         public void FilterRefusesInvalidRegEx()
         {
-            Main main = Open();
+            Main main = Open(People);
             bool stayedOpen = false;
             ClickWithDialog<Filter>(main, "cbFilter", delegate(Filter dialog)
             {
@@ -84,17 +76,16 @@ namespace BelneTia.Tests
         [Fact]
         public void FilterRulesSaveAgainAfterAFailedSave()
         {
-            Main main = Open();
+            Main main = Open(People);
             string file = System.IO.Path.Combine(Folder, "rules.fil");
             ClickWithDialog<Filter>(main, "tsbFilter", delegate(Filter dialog)
             {
                 // What the Save button does once its file dialog is answered.
-                System.Reflection.MethodInfo save = typeof(Filter).GetMethod("SaveFilter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                 dialog.chkRowLimit.Checked = true;
                 dialog.txtRowLimit.Text = "";
-                save.Invoke(dialog, new object[] { file, true });
+                Call(dialog, "SaveFilter", file, true);
                 dialog.txtRowLimit.Text = "2";
-                save.Invoke(dialog, new object[] { file, true });
+                Call(dialog, "SaveFilter", file, true);
                 return DialogResult.Cancel;
             });
             Assert.Equal(2, BitConverter.ToInt32(System.IO.File.ReadAllBytes(file), 8));
@@ -104,7 +95,7 @@ namespace BelneTia.Tests
         [Fact]
         public void TidyChangesCheckedColumns()
         {
-            Main main = Open();
+            Main main = Open(People);
             ClickWithDialog<Tidy>(main, "cbTidy", delegate(Tidy dialog)
             {
                 dialog.lvFields.Items[1].Checked = true;
@@ -122,7 +113,7 @@ namespace BelneTia.Tests
         [InlineData("cbSort")]
         public void SortFromEachItem(string item)
         {
-            Main main = Open();
+            Main main = Open(People);
             ClickWithDialog<Sort>(main, item, delegate(Sort dialog)
             {
                 dialog.cmbColumn.SelectedIndex = 2;
@@ -137,7 +128,7 @@ namespace BelneTia.Tests
         [Fact]
         public void ModifyStructureRebuildsColumns()
         {
-            Main main = Open();
+            Main main = Open(People);
             ClickWithDialog<ModifyStructure>(main, "tsmiModifyStructure", delegate(ModifyStructure dialog)
             {
                 Assert.True(dialog.SnapShots[1].Count == 3 && dialog.SnapShots[1].ContainsKey(" leeds "));
@@ -155,7 +146,7 @@ namespace BelneTia.Tests
         [Fact]
         public void AutoPopulateNumbersTarget()
         {
-            Main main = Open();
+            Main main = Open(People);
             ClickWithDialog<AutoPopulate>(main, "cbAutoPopulate", delegate(AutoPopulate dialog)
             {
                 dialog.cmbColumn.SelectedIndex = 2;
@@ -169,7 +160,7 @@ namespace BelneTia.Tests
         [Fact]
         public void DedupeRemovesLaterRowsAndReports()
         {
-            Main main = Open();
+            Main main = Open(People);
             ClickWithDialog<Dedupe>(main, "tsbDedupe", dialog => DialogResult.OK);
             Assert.Equal("Ann,Bob,Cid", Column(main, 0));
             Assert.Equal("1 duplicate row removed.", Utils.LastMessage);
@@ -179,9 +170,7 @@ namespace BelneTia.Tests
         [Fact]
         public void CancelLeavesDataAsItWas()
         {
-            Reset();
-            Main main = StartMain();
-            OpenCsv(main, WriteFile("big.csv", "A\r\n" + string.Concat(Enumerable.Range(0, 5000).Select(i => (5000 - i) + "\r\n"))));
+            Main main = Open("A\r\n" + string.Concat(Enumerable.Range(0, 5000).Select(i => (5000 - i) + "\r\n")), "big.csv");
             int files = Field<List<string>>(main, "_tempFiles").Count;
             using (AnswerDialog<Sort>(dialog => { dialog.cmbMode.SelectedIndex = (int)Numeric; return DialogResult.OK; }))
                 Click(main, "tsmiSort");
@@ -207,15 +196,9 @@ namespace BelneTia.Tests
             job.Source.Close();
             Assert.True(done, job.LastErrorMessage);
 
-            FastDataReaderWriter result = new FastDataReaderWriter();
-            result.Open(job.RowFile, job.Columns.Count, ref job.RowPositions, ref job.WarningPositions, job.WarningCount);
             List<string> rows = new List<string> { string.Join("|", job.Columns.Select(c => c.ColumnName)) };
-            for (int row = 0; row < result.RowCount; row++)
-            {
-                result.GotoRow(row);
-                rows.Add(string.Join("|", result.CurrRow.Columns.Select(c => c.CellValue)));
-            }
-            result.Close();
+            foreach (FastCacheRow row in ReadRows(job))
+                rows.Add(string.Join("|", row.Columns.Select(c => c.CellValue)));
             return string.Join(";", rows);
         }
 

@@ -12,18 +12,7 @@ namespace BelneTia.Tests
 {
     public class EditingTests
     {
-        private static Main Open(string csv = "A,B,C\r\n1,2,3\r\n4,5,6\r\n7,8,9\r\n")
-        {
-            Reset();
-            Main main = StartMain();
-            OpenCsv(main, WriteFile("e.csv", csv));
-            return main;
-        }
-
-        private static void Select(Main main, int row, int col)
-        {
-            Grid(main).CurrentCell = Grid(main)[col + 2, row];
-        }
+        private const string Numbers = "A,B,C\r\n1,2,3\r\n4,5,6\r\n7,8,9\r\n";
 
         private static string Row(Main main, int row)
         {
@@ -37,11 +26,6 @@ namespace BelneTia.Tests
         {
             Utils.AutoAnswer = delegate { return DialogResult.No; };
             main.Close();
-        }
-
-        private static void Call(object target, string method, params object[] args)
-        {
-            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
         }
 
         /// <summary>
@@ -64,7 +48,7 @@ namespace BelneTia.Tests
         [Fact]
         public void EditInGridByF2TypingOrDoubleClickAndUndo()
         {
-            Main main = Open();
+            Main main = Open(Numbers);
             DataGridView grid = Grid(main);
             Type(main, 0, 0, "x");
             Select(main, 1, 1);
@@ -98,7 +82,7 @@ namespace BelneTia.Tests
         [Fact]
         public void CutCopyPasteAndPasteSpecial()
         {
-            Main main = Open();
+            Main main = Open(Numbers);
             Select(main, 0, 0);
             Click(main, "tsmiCopy");
             Select(main, 0, 1);
@@ -123,7 +107,7 @@ namespace BelneTia.Tests
         [Fact]
         public void CellEditorStoresTheTextOnOk()
         {
-            Main main = Open();
+            Main main = Open(Numbers);
             Select(main, 1, 1);
             ClickWithDialog<CellEditor>(main, "cbCellEditor", delegate(CellEditor dialog)
             {
@@ -142,7 +126,7 @@ namespace BelneTia.Tests
         [Fact]
         public void AddCloneAndDeleteRowsWithUndo()
         {
-            Main main = Open();
+            Main main = Open(Numbers);
             DataGridView grid = Grid(main);
             Select(main, 1, 0);
             Click(main, "tsmiAddRow");
@@ -172,7 +156,7 @@ namespace BelneTia.Tests
             Assert.Equal(3, grid.RowCount);
 
             // A row file that cannot be appended to adds no row, and the rows can still be read.
-            FastDataReaderWriter reader = Field<FastDataReaderWriter>(main, "_reader");
+            FastDataReaderWriter reader = Reader(main);
             using (new FileStream(Field<List<string>>(main, "_tempFiles").Last(), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 Click(main, "tsmiAddRow");
             Assert.Equal(3, grid.RowCount);
@@ -245,7 +229,7 @@ namespace BelneTia.Tests
         [Fact]
         public void EditsFollowTheirRowsAfterDeletedAndAddedRows()
         {
-            Main main = Open();
+            Main main = Open(Numbers);
             Settings.Default.ShowDeleteRow = false;
             Select(main, 0, 0);
             Click(main, "tsmiDeleteRow");
@@ -264,7 +248,7 @@ namespace BelneTia.Tests
         [Fact]
         public void HistoryReturnsTheDataToTheStateBeforeAnEntry()
         {
-            Main main = Open();
+            Main main = Open(Numbers);
             Type(main, 0, 0, "x");
             Settings.Default.ShowDeleteRow = false;
             Select(main, 1, 0);
@@ -293,7 +277,7 @@ namespace BelneTia.Tests
         [Fact]
         public void InspectorFollowsTheCurrentCell()
         {
-            Main main = Open();
+            Main main = Open(Numbers);
             Select(main, 1, 1);
             Assert.Equal("5", Field<TextBox>(main, "txtContents").Text);
             EditInCellEditor(main, 2, 0, "a\tb");

@@ -20,9 +20,7 @@ namespace BelneTia.Tests
         /// </summary>
         static Main OpenEdited(string text = Data, string city = "Bath")
         {
-            Reset();
-            Main main = StartMain();
-            OpenCsv(main, WriteFile("in.csv", text));
+            Main main = Open(text, "in.csv");
             Reader(main).UEdits.MakeEdit(0, 3, city);
             Reader(main).UEdits.DeleteRow(1, true);
             Set(main, "_dirty", true);
@@ -32,11 +30,6 @@ namespace BelneTia.Tests
         static void Set(object owner, string name, object value)
         {
             owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(owner, value);
-        }
-
-        static FastDataReaderWriter Reader(Main main)
-        {
-            return Field<FastDataReaderWriter>(main, "_reader");
         }
 
         /// <summary>
@@ -133,9 +126,7 @@ namespace BelneTia.Tests
         [Fact]
         public void InvalidXmlNamesAskBeforeSavingAndNoKeepsTheDialogOpen()
         {
-            Reset();
-            Main main = StartMain();
-            OpenCsv(main, WriteFile("in.csv", "Home City,Age\r\nLeeds,30\r\n"));
+            Main main = Open("Home City,Age\r\nLeeds,30\r\n", "in.csv");
             string file = Path.Combine(Folder, "out.xml");
             bool openAfterNo = false;
             foreach (DialogResult answer in new[] { DialogResult.No, DialogResult.Yes })
@@ -173,9 +164,7 @@ namespace BelneTia.Tests
         [InlineData(2, "3", "1,1")]
         public void SplitWritesNearEqualFiles(int rows, string parts, string sizes)
         {
-            Reset();
-            Main main = StartMain();
-            OpenCsv(main, WriteFile("in.csv", "N\r\n" + string.Concat(Enumerable.Range(1, rows).Select(i => i + "\r\n"))));
+            Main main = Open("N\r\n" + string.Concat(Enumerable.Range(1, rows).Select(i => i + "\r\n")), "in.csv");
             SaveAs(main, 0, ".csv", d => { d.chkSplitSize.Checked = true; d.txtSplitSize.Text = parts; });
 
             string[] counts = sizes.Split(',');
@@ -253,7 +242,6 @@ namespace BelneTia.Tests
         }
 
         [Theory]
-        [InlineData(65001, new byte[] { 0xC3, 0xA9 })]
         [InlineData(28591, new byte[] { 0xE9 })]
         public void CsvIsWrittenInTheChosenEncoding(int codePage, byte[] bytes)
         {

@@ -12,19 +12,6 @@ namespace BelneTia.Tests
     {
         private const string Csv = "Name,City,Note\r\nAnn,York,cat sat\r\nBob,Hull,x,1\r\nCat,Leeds,concat\r\nDan,Bath,y,2\r\nEve,York,the Cat\r\nFay,Ely,z,3,4\r\n";
 
-        private static Main Open()
-        {
-            Reset();
-            Main main = StartMain();
-            OpenCsv(main, WriteFile("f.csv", Csv));
-            return main;
-        }
-
-        private static void Current(Main main, int row, int dataCol)
-        {
-            Grid(main).CurrentCell = Grid(main)[dataCol + 2, row];
-        }
-
         private static string At(Main main)
         {
             DataGridViewCell cell = Grid(main).CurrentCell;
@@ -60,16 +47,16 @@ namespace BelneTia.Tests
         [Fact]
         public void WarningsWalkClearAndListInWords()
         {
-            Main main = Open();
+            Main main = Open(Csv);
             DataGridView warnings = Field<DataGridView>(main, "warningsGrid");
-            Current(main, 0, 0);
+            Select(main, 0, 0);
             Assert.Equal("1355311", Walk(main, "tsbNextWarning", "tsmiNextWarning", "tsbNextWarning", "tsbNextWarning", "tsbPrevWarning", "tsmiPrevWarning", "tsbPrevWarning"));
             Assert.Equal("Too many columns (4)", warnings[0, 0].Value);
 
             Click(main, "tsmiClearWarning");
             Assert.Equal(0, warnings.RowCount);
             Assert.Equal("2", Field<ToolStripStatusLabel>(main, "tslWarningCount").Text);
-            Current(main, 4, 0);
+            Select(main, 4, 0);
             Assert.Equal("33", Walk(main, "tsbPrevWarning", "tsbPrevWarning"));
 
             Click(main, "tsmiClearAllWarnings");
@@ -82,18 +69,18 @@ namespace BelneTia.Tests
         [Fact]
         public void WarningWalkSkipsDeletedRows()
         {
-            Main main = Open();
-            Field<FastDataReaderWriter>(main, "_reader").UEdits.DeleteRow(3, true);
+            Main main = Open(Csv);
+            Reader(main).UEdits.DeleteRow(3, true);
             Grid(main).RowCount = 5;
-            Current(main, 0, 0);
+            Select(main, 0, 0);
             Assert.Equal("14", Walk(main, "tsbNextWarning", "tsbNextWarning"));
             Assert.Equal("Too many columns (5)", Field<DataGridView>(main, "warningsGrid")[0, 0].Value);
             Assert.Equal("411", Walk(main, "tsbNextWarning", "tsbPrevWarning", "tsbPrevWarning"));
 
-            FastDataReaderWriter reader = Field<FastDataReaderWriter>(main, "_reader");
-            Current(main, 1, 0);
+            FastDataReaderWriter reader = Reader(main);
+            Select(main, 1, 0);
             Click(main, "tsmiClearWarning");
-            Current(main, 4, 0);
+            Select(main, 4, 0);
             Click(main, "tsmiClearWarning");
             Assert.False(reader.HasWarnings(4));
             Assert.True(reader.AllWarningsCleared);
@@ -103,8 +90,8 @@ namespace BelneTia.Tests
         [Fact]
         public void FindNextInEachDirectionAndStyle()
         {
-            Main main = Open();
-            Current(main, 0, 0);
+            Main main = Open(Csv);
+            Select(main, 0, 0);
             string found = "";
             foreach (FastFinderDirection direction in new[] { FastFinderDirection.Down, FastFinderDirection.Down, FastFinderDirection.Down, FastFinderDirection.Down, FastFinderDirection.Down, FastFinderDirection.Up, FastFinderDirection.DownFromTop, FastFinderDirection.UpFromBottom })
             {
@@ -122,7 +109,7 @@ namespace BelneTia.Tests
             Assert.StartsWith("The Regular Expression is invalid", Utils.LastMessage);
             Find(main, "Cat", FastFinderStyle.WholeCell, FastFinderDirection.UpFromBottom, matchCase: true);
             Assert.Equal("2:0", At(main));
-            Current(main, 0, 2);
+            Select(main, 0, 2);
             Find(main, "cat", FastFinderStyle.Anything, FastFinderDirection.Down, column: true);
             Assert.Equal("2:2", At(main));
 
@@ -142,8 +129,8 @@ namespace BelneTia.Tests
         [Fact]
         public void CountAndReplaceAllCoverEveryCell()
         {
-            Main main = Open();
-            Current(main, 0, 2);
+            Main main = Open(Csv);
+            Select(main, 0, 2);
             Find(main, "york", FastFinderStyle.Anything, FastFinderDirection.Down, FastFinderMode.Count);
             Assert.Equal("2 match(es) found.", Utils.LastMessage);
             Find(main, "Cat", FastFinderStyle.WholeWord, FastFinderDirection.Up, FastFinderMode.Count, matchCase: true);
@@ -152,7 +139,7 @@ namespace BelneTia.Tests
             Find(main, "cat", FastFinderStyle.WholeWord, FastFinderDirection.Down, FastFinderMode.ReplaceAll, replace: "dog");
             Assert.Equal("3 replacement(s) made.", Utils.LastMessage);
             Assert.Equal("dog sat|dog|concat|the dog", Cell(main, 0, 2) + "|" + Cell(main, 2, 0) + "|" + Cell(main, 2, 2) + "|" + Cell(main, 4, 2));
-            Assert.Equal("dog", Field<FastDataReaderWriter>(main, "_reader").UEdits.GetEdit(2, 2));
+            Assert.Equal("dog", Reader(main).UEdits.GetEdit(2, 2));
             Assert.True(Field<bool>(main, "_dirty"));
             main.Close();
         }
@@ -177,7 +164,7 @@ namespace BelneTia.Tests
         [Fact]
         public void GoToReachesTheRowAndRefusesOthers()
         {
-            Main main = Open();
+            Main main = Open(Csv);
             foreach (string text in new[] { "5", "", "0", "7", "x" })
                 ClickWithDialog<GoTo>(main, "tsmiGoto", delegate(GoTo d) { d.txtRow.Text = text; return DialogResult.OK; });
             Assert.Equal(4, Grid(main).CurrentCell.RowIndex);
@@ -188,7 +175,7 @@ namespace BelneTia.Tests
         [Fact]
         public void ShowHideTabsAndRowNumbersAreRemembered()
         {
-            Main main = Open();
+            Main main = Open(Csv);
             Click(main, "tsmiHideRowNumbers");
             Click(main, "tsmiHideDetailTabs");
             Assert.False(Grid(main).Columns[0].Visible);
@@ -208,9 +195,9 @@ namespace BelneTia.Tests
         [Fact]
         public void HeaderMenuFreezesAndDividerFits()
         {
-            Main main = Open();
+            Main main = Open(Csv);
             DataGridView grid = Grid(main);
-            Invoke(grid, "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(3, -1, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0)));
+            Call(grid, "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(3, -1, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0)));
             Click(main, "cbFreeze");
             Field<ContextMenuStrip>(main, "contextColumnHeaderMenu").Close();
             Assert.Equal("True True False", grid.Columns[2].Frozen + " " + grid.Columns[3].Frozen + " " + grid.Columns[4].Frozen);
@@ -219,19 +206,14 @@ namespace BelneTia.Tests
 
             int fitted = grid.Columns[4].Width;
             grid.Columns[4].Width = 300;
-            Invoke(grid, "OnColumnDividerDoubleClick", new DataGridViewColumnDividerDoubleClickEventArgs(4, new HandledMouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
+            Call(grid, "OnColumnDividerDoubleClick", new DataGridViewColumnDividerDoubleClickEventArgs(4, new HandledMouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
             Assert.Equal(fitted, grid.Columns[4].Width);
 
             // An edit longer than every loaded value widens the fit.
             Find(main, "concat", FastFinderStyle.WholeCell, FastFinderDirection.Down, FastFinderMode.ReplaceAll, replace: "a note much longer than any loaded");
-            Invoke(grid, "OnColumnDividerDoubleClick", new DataGridViewColumnDividerDoubleClickEventArgs(4, new HandledMouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
+            Call(grid, "OnColumnDividerDoubleClick", new DataGridViewColumnDividerDoubleClickEventArgs(4, new HandledMouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
             Assert.True(grid.Columns[4].Width > fitted);
             main.Close();
-        }
-
-        private static void Invoke(DataGridView grid, string method, EventArgs e)
-        {
-            typeof(DataGridView).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { e });
         }
     }
 }

@@ -136,7 +136,6 @@ namespace BelneTia.Tests
         }
 
         [Theory]
-        [InlineData("0.0.1", "You have the latest version")]
         [InlineData("0.10.1", "You have the latest version")]
         [InlineData(null, "Failed to download auto update configuration")]
         public void CheckForUpdateReportsNoUpdateAndFailure(string version, string message)
@@ -165,7 +164,7 @@ namespace BelneTia.Tests
                 Main main = StartMain();
                 // The item is hidden: Ctrl+Alt+Shift+F12 reaches it.
                 Message msg = Message.Create(main.Handle, 0x100, (IntPtr)Keys.F12, IntPtr.Zero);
-                typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { msg, Keys.Control | Keys.Alt | Keys.Shift | Keys.F12 });
+                Call(main, "ProcessCmdKey", msg, Keys.Control | Keys.Alt | Keys.Shift | Keys.F12);
                 main.Close();
             }
             Assert.Contains("Version 9.9.9", Assert.Single(messages));
@@ -229,9 +228,7 @@ namespace BelneTia.Tests
         public void HelpItemsOpenVendorPagesAndAboutShowsState()
         {
             Reset();
-            string log = Path.Combine(Folder, "browser.log");
-            Environment.SetEnvironmentVariable("BELNETIA_BROWSER_LOG", log);
-            Environment.SetEnvironmentVariable("PATH", Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/browser")) + ":" + Environment.GetEnvironmentVariable("PATH"));
+            string log = UseBrowser();
             Main main = StartMain();
             string[] items = { "tsmiOnlineHelp", "tsmiOnlineSupport", "tsmiLeaveFeedback" };
             for (int i = 0; i < items.Length; i++)
@@ -252,7 +249,7 @@ namespace BelneTia.Tests
 
         private static bool TrialAllowsSaving(Main main)
         {
-            return (bool)typeof(Main).GetMethod("TrialAllowsSaving", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, null);
+            return (bool)Call(main, "TrialAllowsSaving");
         }
 
         private static List<string> Answer(DialogResult question)

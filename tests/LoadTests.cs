@@ -48,7 +48,7 @@ namespace BelneTia.Tests
             {
                 dialog.tabs.SelectedTabPageIndex = 1;
                 dialog.txtFixedFilename.Text = file;
-                dialog.GetType().GetMethod("BuildFixedWidthGrid", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dialog, new object[] { 20 });
+                Call(dialog, "BuildFixedWidthGrid", 20);
                 dialog.fixedWidthGrid.Columns[4].Tag = "T";
                 dialog.fixedWidthGrid.Columns[7].Tag = "T";
                 return DialogResult.OK;
@@ -63,10 +63,8 @@ namespace BelneTia.Tests
         [Fact]
         public void AnUnreadableRowLeavesTheOthersReadable()
         {
-            Reset();
-            Main main = StartMain();
-            OpenCsv(main, WriteFile("a.csv", "A\r\n1\r\n2\r\n3\r\n"));
-            ProcessorRowPositionData positions = Field<FastDataReaderWriter>(main, "_reader").RowPositionCache;
+            Main main = Open("A\r\n1\r\n2\r\n3\r\n", "a.csv");
+            ProcessorRowPositionData positions = Reader(main).RowPositionCache;
             byte[] rows = File.ReadAllBytes(Field<List<string>>(main, "_tempFiles").Last());
             main.Close();
 
@@ -105,8 +103,7 @@ namespace BelneTia.Tests
             DataObject data = new DataObject(DataFormats.FileDrop, new[] { file });
             WithDialog<OpenFile>(main, delegate(OpenFile dialog) { passed = dialog.txtFilename.Text; return DialogResult.OK; }, delegate
             {
-                main.GetType().GetMethod("Main_DragDrop", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(main, new object[] { main, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+                Call(main, "Main_DragDrop", main, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
             });
             Assert.Equal(file, passed);
             Assert.Equal("2", Cell(main, 0, 1));
@@ -145,19 +142,7 @@ namespace BelneTia.Tests
             if (configure != null)
                 configure(job);
             Assert.True(job.Run(null), job.LastErrorMessage);
-
-            FastDataReaderWriter reader = new FastDataReaderWriter();
-            ProcessorRowPositionData positions = job.RowPositions;
-            List<long> warnings = job.WarningPositions;
-            reader.Open(job.RowFile, job.Columns.Count, ref positions, ref warnings, job.WarningCount);
-            List<FastCacheRow> rows = new List<FastCacheRow>();
-            for (int r = 0; r < reader.RowCount; r++)
-            {
-                reader.GotoRow(r);
-                rows.Add(reader.CurrRow);
-            }
-            reader.Close();
-            return rows;
+            return ReadRows(job);
         }
 
         private static string[] Values(FastCacheRow row)

@@ -16,20 +16,6 @@ namespace BelneTia.Tests
 {
     public class ReportTests
     {
-        private static readonly string SystemPath = Environment.GetEnvironmentVariable("PATH");
-
-        // Puts the stand-in browser first on PATH; returns the log it writes the opened files to.
-        private static string UseBrowser()
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "stubs", "browser")))
-                dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
-            Environment.SetEnvironmentVariable("PATH", Path.Combine(dir, "stubs", "browser") + Path.PathSeparator + SystemPath);
-            string log = Path.Combine(Folder, "browser.log");
-            Environment.SetEnvironmentVariable("BELNETIA_BROWSER_LOG", log);
-            return log;
-        }
-
         private static string OpenedReport(string log)
         {
             for (int i = 0; i < 200 && !File.Exists(log); i++)
@@ -84,7 +70,7 @@ namespace BelneTia.Tests
             Reset();
             string log = UseBrowser();
             Main main = OpenData("Id,Notes\n1,the cat sat\n2,\"The dog; the cat!\"\n3,\n");
-            Grid(main).CurrentCell = Grid(main)[3, 0];
+            Select(main, 0, 1);
             Click(main, "tsbTextMining");
             WaitForJob(main);
 
@@ -196,7 +182,7 @@ namespace BelneTia.Tests
         {
             Reset();
             Main main = OpenData("A,B\n1,x\n2,y\n3,z\n");
-            Field<FastDataReaderWriter>(main, "_reader").UEdits.DeleteRow(0, true);
+            Reader(main).UEdits.DeleteRow(0, true);
             PrintDocument document = null;
             List<int> pageStarts = new List<int>();
             int pages = 0, printed = 0;

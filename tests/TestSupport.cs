@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -18,6 +19,7 @@ namespace BelneTia.Tests
     public static class TestSupport
     {
         public static string Folder;
+        public static readonly string SystemPath = Environment.GetEnvironmentVariable("PATH");
 
         /// <summary>
         /// Fresh settings and a fresh temporary folder; message boxes are answered with OK.
@@ -48,9 +50,42 @@ namespace BelneTia.Tests
             return main;
         }
 
+        /// <summary>
+        /// Fresh settings and folder, a started Main and csv opened from the file name.
+        /// </summary>
+        public static Main Open(string csv, string name = "data.csv")
+        {
+            Reset();
+            Main main = StartMain();
+            OpenCsv(main, WriteFile(name, csv));
+            return main;
+        }
+
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Calls target's non-public instance method of that name.
+        /// </summary>
+        public static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+        }
+
+        /// <summary>
+        /// Puts the stand-in browser first on PATH; returns the log it writes the opened files to.
+        /// </summary>
+        public static string UseBrowser()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(dir, "stubs", "browser")))
+                dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(dir, "stubs", "browser") + Path.PathSeparator + SystemPath);
+            string log = Path.Combine(Folder, "browser.log");
+            Environment.SetEnvironmentVariable("BELNETIA_BROWSER_LOG", log);
+            return log;
         }
 
         /// <summary>
@@ -114,19 +149,20 @@ namespace BelneTia.Tests
         public static void WaitForJob(Main main)
         {
             System.ComponentModel.BackgroundWorker worker = Field<System.ComponentModel.BackgroundWorker>(main, "backgroundWorker");
+            Panel progress = Field<Panel>(main, "panProgress");
             DateTime end = DateTime.Now.AddSeconds(60);
             do
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(5);
-            } while ((worker.IsBusy || Field<Panel>(main, "panProgress").Visible) && DateTime.Now < end);
+            } while ((worker.IsBusy || progress.Visible) && DateTime.Now < end);
             Application.DoEvents();
         }
 
         /// <summary>
         /// Opens a CSV file through the Open dialog's CSV tab.
         /// </summary>
-        public static void OpenCsv(Main main, string path, Action<OpenFile> options = null)
+        public static void OpenCsv(Main main, string path)
         {
             ClickWithDialog<OpenFile>(main, "tsbOpen", delegate(OpenFile dialog)
             {
@@ -134,8 +170,6 @@ namespace BelneTia.Tests
                 dialog.txtFilename.Text = path;
                 dialog.cmbDelimiter.Text = ",";
                 dialog.cmbQualifier.Text = "\"";
-                if (options != null)
-                    options(dialog);
                 return DialogResult.OK;
             });
         }
@@ -145,12 +179,44 @@ namespace BelneTia.Tests
             return Field<DataGridView>(main, "dataGridCSV");
         }
 
+        public static FastDataReaderWriter Reader(Main main)
+        {
+            return Field<FastDataReaderWriter>(main, "_reader");
+        }
+
         /// <summary>
         /// The grid's shown value of data column col (0-based) in row.
         /// </summary>
         public static string Cell(Main main, int row, int col)
         {
             return (string)Grid(main)[col + 2, row].Value;
+        }
+
+        /// <summary>
+        /// Makes data column col (0-based) in row the grid's current cell.
+        /// </summary>
+        public static void Select(Main main, int row, int col)
+        {
+            Grid(main).CurrentCell = Grid(main)[col + 2, row];
+        }
+
+        /// <summary>
+        /// Every row of a finished job's row file, read back through FastDataReaderWriter.
+        /// </summary>
+        public static List<FastCacheRow> ReadRows(Processor job)
+        {
+            FastDataReaderWriter reader = new FastDataReaderWriter();
+            ProcessorRowPositionData positions = job.RowPositions;
+            List<long> warnings = job.WarningPositions;
+            reader.Open(job.RowFile, job.Columns.Count, ref positions, ref warnings, job.WarningCount);
+            List<FastCacheRow> rows = new List<FastCacheRow>();
+            for (int r = 0; r < reader.RowCount; r++)
+            {
+                reader.GotoRow(r);
+                rows.Add(reader.CurrRow);
+            }
+            reader.Close();
+            return rows;
         }
     }
 }
